@@ -1,0 +1,52 @@
+using BaseWrapper;
+using PersonnelGui;
+using PersonnelWrapper;
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.ExceptionServices;
+namespace VHealthFundITSG
+{
+  public partial class HealthFundITSGController : VPDocumentController
+  {
+    [HandleProcessCorruptedStateExceptions()]
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing)
+      {
+        try
+        {
+          mVBankSearchForm?.Dispose();
+          mAnswerBackEnumStringList?.Dispose();
+          mTypeOfHealthFundEnumStringList?.Dispose();
+          mVPostalCodeSearchForm?.Dispose();
+          mImportMessageForm?.Dispose();
+          mMemoMessageForm?.Dispose();
+          mCreateFromItsgMessageForm?.Dispose();
+          mAskUpdateMessageForm?.Dispose();
+          mProxyMessageForm?.Dispose();
+        }
+        finally
+        {
+          try
+          {
+            base.Dispose(disposing);
+          }
+          finally
+          {
+            try
+            {
+              mDateForDues.Dispose();
+            }
+            finally
+            {
+              mVDate.Dispose();
+            }
+          }
+        }
+      }
+      else
+      {
+        base.Dispose(disposing);
+      }
+    }
+  }
+}
