@@ -1,0 +1,10 @@
+namespace BaseWrapper
+{
+    public class InternalException : VException
+    {
+        public InternalException(string message)
+            : base(message)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace VarCom10
+{
+    public class TTntStringList : VStringList
+    {
+        public void Add(string text)
+        {
+            Strings.Add(text);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace VarCom10
+{
+    public class TVMaskedIbanTextBox : MaskedTextBox
+    {
+    }
+}
