@@ -1,0 +1,8 @@
+namespace VBusinessGraphics
+{
+    public enum TVBarChartStyle
+    {
+        stylBar,
+        stylLine
+    }
+}

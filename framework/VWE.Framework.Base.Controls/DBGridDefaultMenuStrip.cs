@@ -1,0 +1,13 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace VWE.Framework.Base.Controls
+{
+    public class DBGridDefaultMenuStrip : ContextMenuStrip
+    {
+        public DBGridDefaultMenuStrip(IContainer container)
+            : base(container)
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace VarCom10
+{
+    public class TVDataPageControlNavigatorFrame : TVControl
+    {
+    }
+}
