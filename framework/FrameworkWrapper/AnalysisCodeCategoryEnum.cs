@@ -1,0 +1,7 @@
+namespace FrameworkWrapper
+{
+    public enum AnalysisCodeCategoryEnum
+    {
+        ACC_NONE
+    }
+}

@@ -1,0 +1,7 @@
+namespace NomledgerWrapper
+{
+    public enum TransactionStateEnum
+    {
+        transactionstateAll
+    }
+}
