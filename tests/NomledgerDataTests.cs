@@ -201,7 +201,10 @@ namespace Enterprise.Tests
             balances = NomAccInfoBalance.GetNomAccInfoBalances(year, receivables, "", "2026-04-30");
             Assert.Equal(new[] { "EUR 352.90", "USD 500.00" }, balances.Select(b => b.GetCurrency().Code + " " + b.GetBalance().ToIdl()));
             Assert.Equal(350m, NomAccInfoBalance.GetNomAccInfoBalances(year, NominalLedgerItemShort.GetNominalLedgerItemShort("A1-1000"), "", "2026-01-19")[0].GetBalance().GetDecimal());
-            Assert.Empty(NomAccInfoBalance.GetNomAccInfoBalances(year, NominalLedgerItemShort.GetNominalLedgerItemShort("A1-8736"), "", "2026-05-05"));
+            Assert.True(balances[0].HasBalance());
+            balances = NomAccInfoBalance.GetNomAccInfoBalances(year, NominalLedgerItemShort.GetNominalLedgerItemShort("A1-8736"), "", "2026-05-05");
+            Assert.False(balances.Single().HasBalance());
+            Assert.True(balances[0].GetBalance().IsZero());
         }
 
         [Fact]

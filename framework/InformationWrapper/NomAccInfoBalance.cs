@@ -23,12 +23,12 @@ namespace InformationWrapper
             Assign(other);
         }
 
-        private NomAccInfoBalance(BalanceCurrencyTypeEnum balanceCurrencyType, VCurrency currency, decimal balance)
+        private NomAccInfoBalance(BalanceCurrencyTypeEnum balanceCurrencyType, VCurrency currency, decimal balance, bool hasBalance)
         {
             mBalanceCurrencyType = balanceCurrencyType;
             mCurrency = currency;
             mBalance = new VFixed(balance);
-            mHasBalance = true;
+            mHasBalance = hasBalance;
         }
 
         public void Assign(NomAccInfoBalance other)
@@ -62,10 +62,11 @@ namespace InformationWrapper
 
         /// <summary>
         /// The account's balances in the financial year up to the until date ("" = the year's end):
-        /// first the base currency balance of all its entries, then one per foreign currency (by code)
-        /// of the entries entered in it. Without a from date, a balance account's balance carried
-        /// forward from the entries before the year is included; with one ("yyyy-MM-dd") only the
-        /// entries from that date count. Consolidation entries do not count. No entries, no balances.
+        /// first the base currency balance of all its entries (without entries it has no balance), then
+        /// one per foreign currency (by code) of the entries entered in it. Without a from date, a
+        /// balance account's balance carried forward from the entries before the year is included;
+        /// with one ("yyyy-MM-dd") only the entries from that date count. Consolidation entries do not
+        /// count.
         /// </summary>
         public static List<NomAccInfoBalance> GetNomAccInfoBalances(FinancialYear financialYear, NominalLedgerItemShort account, string fromDateIdl, string untilDateIdl)
         {
@@ -77,13 +78,11 @@ namespace InformationWrapper
                 .Where(e => e.OidAccount == account.GetObjectID() && e.CountsInBalance() && e.TransactionDate <= until.GetDateTime()
                     && (carriedForward || e.TransactionDate >= start.GetDateTime())).ToList();
             List<NomAccInfoBalance> balances = new List<NomAccInfoBalance>();
-            if (entries.Count == 0)
-                return balances;
-            balances.Add(new NomAccInfoBalance(BalanceCurrencyTypeEnum.BASE_CURRENCY, entries[0].BaseCurrency,
-                entries.Sum(e => e.BaseAmountDebit - e.BaseAmountCredit)));
+            balances.Add(new NomAccInfoBalance(BalanceCurrencyTypeEnum.BASE_CURRENCY, FinanceSetup.GetFinanceSetup(financialYear.GetCompanyOid()).GetBaseCurrency(),
+                entries.Sum(e => e.BaseAmountDebit - e.BaseAmountCredit), entries.Count > 0));
             foreach (IGrouping<string, NomAccInfoTransactionEntry> currency in entries.Where(e => !e.EnteredCurrency.IsEqual(e.BaseCurrency))
                 .GroupBy(e => e.EnteredCurrency.ObjectID).OrderBy(g => g.First().EnteredCurrency.Code))
-                balances.Add(new NomAccInfoBalance(BalanceCurrencyTypeEnum.FOREIGN_CURRENCY, currency.First().EnteredCurrency, currency.Sum(e => e.EnteredAmount)));
+                balances.Add(new NomAccInfoBalance(BalanceCurrencyTypeEnum.FOREIGN_CURRENCY, currency.First().EnteredCurrency, currency.Sum(e => e.EnteredAmount), true));
             return balances;
         }
     }

@@ -112,11 +112,7 @@ namespace NomledgerWrapper
                 string settingShortName;
                 item.mSettingShortName = settingShortNames.TryGetValue(item.mObjectID, out settingShortName) ? settingShortName : "";
                 if ((withBalances || onlyWithBalances) && !itemShort.IsGroup())
-                {
-                    List<NomAccInfoBalance> balances = NomAccInfoBalance.GetNomAccInfoBalances(financialYear, itemShort, "", "");
-                    if (balances.Count > 0)
-                        item.mBalance = balances[0].GetBalance();
-                }
+                    item.mBalance = NomAccInfoBalance.GetNomAccInfoBalances(financialYear, itemShort, "", "")[0].GetBalance();
                 items.Add(item);
             }
             if (withGroups)
