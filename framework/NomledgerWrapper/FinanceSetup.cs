@@ -9,15 +9,9 @@ namespace NomledgerWrapper
     /// <summary>A company's finance setup, as data/financeSetups.xml lists it: its ledger, base currency and secondary currencies.</summary>
     public class FinanceSetup : VObject
     {
-        private string mCompanyOid = "";
         private string mLedgerOid = "";
         private string mBaseCurrencyOid = "";
         private List<string> mSecondaryCurrencyOids = new List<string>();
-
-        public string GetCompanyOid()
-        {
-            return mCompanyOid;
-        }
 
         public NominalLedger GetLedger()
         {
@@ -41,7 +35,6 @@ namespace NomledgerWrapper
                 throw new VException("No finance setup for company " + companyOid);
             FinanceSetup setup = new FinanceSetup();
             setup.mObjectID = DataStore.GetString(element, "oid");
-            setup.mCompanyOid = companyOid;
             setup.mLedgerOid = DataStore.GetString(element, "ledger");
             setup.mBaseCurrencyOid = DataStore.GetString(element, "baseCurrency");
             setup.mSecondaryCurrencyOids = DataStore.GetString(element, "secondaryCurrencies").Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).ToList();

@@ -13,7 +13,6 @@ namespace NomledgerWrapper
     /// </summary>
     public class NominalLedgerItemShort : VObject
     {
-        private string mLedgerOid = "";
         private string mCode = "";
         private string mShortName = "";
         private string mDescription = "";
@@ -35,7 +34,6 @@ namespace NomledgerWrapper
         public void Assign(NominalLedgerItemShort other)
         {
             mObjectID = other.mObjectID;
-            mLedgerOid = other.mLedgerOid;
             mCode = other.mCode;
             mShortName = other.mShortName;
             mDescription = other.mDescription;
@@ -49,11 +47,6 @@ namespace NomledgerWrapper
         public bool IsEqual(NominalLedgerItemShort other)
         {
             return other != null && other.mObjectID == mObjectID;
-        }
-
-        public string GetLedgerOid()
-        {
-            return mLedgerOid;
         }
 
         public string GetCode()
@@ -132,7 +125,6 @@ namespace NomledgerWrapper
         {
             NominalLedgerItemShort item = new NominalLedgerItemShort();
             item.mObjectID = DataStore.GetString(element, "oid");
-            item.mLedgerOid = DataStore.GetString(element, "ledger");
             item.mCode = DataStore.GetString(element, "code");
             item.mShortName = DataStore.GetString(element, "shortName");
             item.mDescription = DataStore.GetString(element, "description");
