@@ -28,6 +28,13 @@ namespace VNominalAccountInformation
         private bool mHasOpeningBalance;
         private bool mHasClosingBalance;
 
+        public NomAccInfoPeriodBalanceRowListState(TVNomAccInfoPeriodBalanceRowListFrame frame, NominalAccountInformationController controller)
+            : base(controller, frame.Grid)
+        {
+            mFrame = frame;
+            mFinancialYear = new FinancialYear();
+        }
+
         private void dz()
         {
             // Detaches the frame from this state first, so it stops calling back while the owned
@@ -370,9 +377,8 @@ namespace VNominalAccountInformation
         {
             VFixedCellFormatter formatter = null;
             formatter = new VFixedCellFormatter();
-            // DecimalPlaces is negated and clamped at zero; e.g. -2 gives 2 places, while any
-            // positive value gives 0.
-            int decimalPlaces = -mCurrency.DecimalPlaces;
+            // The currency's decimal places, clamped at zero.
+            int decimalPlaces = mCurrency.DecimalPlaces;
             if (decimalPlaces < 0) decimalPlaces = 0;
             formatter.SetDecimalPlaces(decimalPlaces);
             formatter.SetShowZero(true);

@@ -63,6 +63,63 @@ namespace VNominalAccountInformation {
 		private OpeningAndClosingEntriesFilterEnum mOpeningAndClosingEntriesFilter;
 		private NLAccountOpenItem mOpenItem;
 		private NLOpenItemDataSource mOpenItemDataSource;
+		private System.Drawing.Font mSumRowFont;
+		
+		public NomAccInfoTransactionEntryListState(TVNomAccInfoTransactionEntryListFrame frame, NominalAccountInformationController controller, DataSource<NominalLedgerItemShortWithBalance, EmptyData> dataSource)
+			: base(controller, frame.Grid) {
+			mFrame = frame;
+			mController = controller;
+			mDataSource = dataSource;
+			mAccountingStateHelper = new NomledgerHelpers.VAccountingStateHelper();
+			mTransactionTypeStringList = new NomledgerStringLists.TransactionTypeStringList();
+			mCreditNoteStringList = new TTntStringList();
+			mCreditNoteStringList.Add("Credit Note");
+			mCreditNoteStringList.Add("Credit Note (Advice)");
+			mAccountCodeStringList = new TTntStringList();
+			mAccountCodeStringList.Add("Diverse");
+			mHintMessages = new TTntStringList();
+			mHintMessages.Add("Transactions cannot be shown in detail while all outsourced data is shown.");
+			mDebitCreditEnumStringList = new VInformationStringLists.DebitCreditEnumStringList();
+			mConsolidationTypeEnumStringList = new NomledgerStringLists.ConsolidationTypeEnumStringList();
+			mBalanceCurrencyTypeStringList = new FrameworkStringLists.BalanceCurrencyTypeStringList();
+			mOpenItem = new NLAccountOpenItem();
+			mOriginalPageControl1Height = mFrame.PageControl1.Height;
+			mSameCurrency = true;
+			TranslationStarted();
+			mFrame.DebitCreditComboBox.SelectedIndex = 0;
+			mFrame.CurrencyTypeVComboBox.SelectedIndex = 0;
+		}
+		
+		/// <summary>
+		/// A change of company brings that company's financial years, analysis codes, cost centres
+		/// and cost units into the filter and drops the entries of the previous company.
+		/// </summary>
+		private void CheckCompany() {
+			CompanyShort company = mDocumentController.GetCurrentCompany();
+			if (mAccountingStateHelper.CheckCompany(company)) {
+				mAccountingStateHelper.SetCompanyShort(company);
+				mFrame.VEnterDatePanel1.SetCompanyShort(company);
+				mFrame.AnalysisFilterPanel1.SetCompanyShort(company);
+				mFrame.CostCentreBaseField1.SetCompanyShort(company);
+				mFrame.CostUnitShortField1.SetCompanyShort(company);
+				mBos.Clear();
+			}
+		}
+		
+		/// <summary>The two sum rows at the end of the list are shown in bold.</summary>
+		public void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {
+			if (e.RowIndex >= 0 && e.RowIndex < mBos.Count && mBos[e.RowIndex].TransactionType == TransactionTypeEnum.trxtypeNomAccInfoSum) {
+				if (mSumRowFont == null) {
+					mSumRowFont = new System.Drawing.Font(e.CellStyle.Font, System.Drawing.FontStyle.Bold);
+				}
+				e.CellStyle.Font = mSumRowFont;
+			}
+		}
+		
+		/// <summary>Opens the selected entry's transaction in the document archive, in its own viewer when native.</summary>
+		public void CallArchive(bool native) {
+			DocumentArchive.ArchiveViewer.ShowDocument(GetTransactionOid(), native);
+		}
 		
 		private void ReleaseResources() {
 			mFrame.SetState(null);

@@ -65,6 +65,38 @@ namespace VNominalAccountInformation
 			STATE_ID = "NominalAccountInformationListState";
 		}
 
+		public NominalAccountInformationListState(TVNominalAccountInformationListFrame frame, NominalAccountInformationController controller)
+			: base(controller, frame.Grid)
+		{
+			this.mFrame = frame;
+			this.mController = controller;
+			this.mStateHelper = new VAccountingStateHelper();
+			this.mNominalLedgerItemMedium = new NominalLedgerItemMedium();
+			this.mNominalLedgerItem = new NominalLedgerItem();
+			this.mNominalLedgerData = new NominalLedgerData();
+			this.mNominalLedger = new NominalLedger();
+			this.mAccountTypeStringList = new AccountTypeStringList();
+			this.mAssetStringList = new AssetStringList();
+			this.mLiabilityStringList = new LiabilityStringList();
+			this.mProfitStringList = new ProfitStringList();
+			this.mLossStringList = new LossStringList();
+			this.mAccountingRegulationTypeStringList = new AccountingRegulationTypeStringList();
+			this.mAccountTypeWithEmptyStringList = new TTntStringList();
+			this.mAccountTypeWithEmptyStringList.Add("");
+			this.mAccountTypeWithEmptyStringList.Strings.AddRange(this.mAccountTypeStringList.Strings);
+			this.mBalanceAccountList = new TTntStringList();
+			this.mBalanceAccountList.Add("");
+			this.mBalanceAccountList.Add("Balance Accounts");
+			this.mBalanceAccountList.Add("Profit and Loss Accounts");
+			this.TranslationStarted();
+			this.mFrame.AccountTypeComboBox.SelectedIndex = 0;
+			this.mFrame.BalanceAccountsVComboBox.SelectedIndex = 0;
+			this.mFrame.AccountingRegulationComboBox.SelectedIndex = 0;
+			this.ShowBalancesVCheckBoxClick();
+			this.ShowSettingShortnameCheckBoxClick();
+			this.GetSettings();
+		}
+
 		/// <summary>
 		/// Frees everything this state owns: it detaches the frame, then disposes the lists, cached
 		/// items and string lists.
@@ -253,6 +285,69 @@ namespace VNominalAccountInformation
 		public override void FillData()
 		{
 			this.FillData(base.mPos);
+		}
+
+		private void FillData(int pos)
+		{
+			if (!this.IsValid(pos))
+			{
+				return;
+			}
+			NominalLedgerItemShortWithBalance item = this.GetPos(pos);
+			NominalLedgerItemShort itemShort = item.GetNominalLedgerItemShort();
+			int typeIndex = this.mAccountTypeStringList.GetIndex(itemShort.GetAccountType());
+			string category = "";
+			foreach (VEnumStringList<AccountCategoryEnum> categories in new VEnumStringList<AccountCategoryEnum>[] { this.mAssetStringList, this.mLiabilityStringList, this.mProfitStringList, this.mLossStringList })
+			{
+				if (categories.GetIndex(itemShort.GetAccountCategory()) > 0)
+				{
+					category = categories.GetString(itemShort.GetAccountCategory());
+				}
+			}
+			using (Guard guard = new Guard(base.mDocumentController))
+			{
+				base.mGrid.SetCellValue(0, pos, itemShort.GetCode());
+				base.mGrid.SetCellValue(1, pos, itemShort.GetShortName());
+				base.mGrid.SetCellValue(2, pos, item.GetSettingShortName());
+				base.mGrid.SetCellValue(3, pos, item.GetBalance());
+				base.mGrid.SetCellValue(4, pos, itemShort.GetDescription());
+				base.mGrid.SetCellValue(5, pos, typeIndex < 0 ? "" : this.mAccountTypeStringList.Strings[typeIndex]);
+				base.mGrid.SetCellValue(6, pos, category);
+			}
+		}
+
+		/// <summary>
+		/// The current company's accounts for the filter on the page. With groups, the whole tree is
+		/// kept in mAllBos, groups keep whether they were open, and the visible rows are returned.
+		/// </summary>
+		public override List<NominalLedgerItemShortWithBalance> GetBos()
+		{
+			FinancialYear financialYear = null;
+			this.GetFinancialYear(ref financialYear);
+			int typeIndex = this.mFrame.AccountTypeComboBox.SelectedIndex;
+			AccountTypeEnum accountType = typeIndex > 0 ? this.mAccountTypeStringList.GetEnum(typeIndex - 1) : AccountTypeEnum.accounttypeNone;
+			AccountCategoryEnum accountCategory = AccountCategoryEnum.accountcategoryNone;
+			int categoryIndex = this.mFrame.AccountCategoryVComboBox.SelectedIndex;
+			if (typeIndex > 0 && categoryIndex >= 0)
+			{
+				VEnumStringList<AccountCategoryEnum>[] categories = { this.mAssetStringList, this.mLiabilityStringList, this.mProfitStringList, this.mLossStringList };
+				accountCategory = categories[typeIndex - 1].GetEnum(categoryIndex);
+			}
+			int balanceIndex = this.mFrame.BalanceAccountsVComboBox.SelectedIndex;
+			List<NominalLedgerItemShortWithBalance> allBos = NominalLedgerItemShortWithBalance.GetNominalLedgerItemShortWithBalances(base.mDocumentController.GetCurrentCompany(), financialYear,
+				this.mFrame.CodeVEdit.Text, this.mFrame.ShortNameVEdit.Text, this.mFrame.DescriptionVEdit.Text, accountType, accountCategory, balanceIndex > 0 ? (bool?)(balanceIndex == 1) : null,
+				this.mFrame.AnalysisFilterPanel1.GetAnalysisCodes(), this.mFrame.WithGroupsCheckBox.Checked, this.mFrame.ShowBalancesVCheckBox.Checked, this.mFrame.OnlyWithBalancesVCheckBox.Checked);
+			if (!this.mFrame.WithGroupsCheckBox.Checked)
+			{
+				NetHelpers.delVec(ref this.mAllBos);
+				return allBos;
+			}
+			this.CopyOpenClose(allBos);
+			NetHelpers.delVec(ref this.mAllBos);
+			this.mAllBos = allBos;
+			List<NominalLedgerItemShortWithBalance> visibleBos = BaseFunctions.copyVectorOfPointers<NominalLedgerItemShortWithBalance>(allBos);
+			this.ProcessBos(visibleBos);
+			return visibleBos;
 		}
 
 		public override void RetrieveData()

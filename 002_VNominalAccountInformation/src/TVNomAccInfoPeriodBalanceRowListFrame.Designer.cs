@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Windows.Forms;
 using Burkovsky.Controls;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using VarCom10;
 using FrameworkWrapper;
 using NomledgerWrapper;

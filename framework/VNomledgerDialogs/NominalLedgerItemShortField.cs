@@ -1,4 +1,3 @@
-using System.Drawing;
 using NomledgerWrapper;
 using VarCom10;
 
@@ -9,12 +8,6 @@ namespace VNomledgerDialogs
     {
         private NominalLedger mNominalLedger = new NominalLedger();
         private NominalLedgerItemShort mNominalLedgerItemShort = new NominalLedgerItemShort();
-
-        public Image Bitmap { get; set; }
-
-        public bool Required { get; set; }
-
-        public Color RequiredColor { get; set; }
 
         public void SetNominalLedger(NominalLedger nominalLedger)
         {

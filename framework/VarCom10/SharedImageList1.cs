@@ -16,5 +16,10 @@ namespace VarCom10
             : base(container)
         {
         }
+
+        public new SharedImageList1 GetSharedImageLists()
+        {
+            return (SharedImageList1)base.GetSharedImageLists();
+        }
     }
 }

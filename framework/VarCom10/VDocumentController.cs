@@ -260,7 +260,7 @@ namespace VarCom10
             }
         }
 
-        public void New()
+        public void Create()
         {
             mState?.DoCreate();
         }

@@ -1,0 +1,8 @@
+using VarCom10;
+
+namespace VNLAccountOpenItem
+{
+    public class TVNLAccountOpenItemAllocationListPanel : ImageListUserControl
+    {
+    }
+}
