@@ -180,8 +180,10 @@ namespace VNominalAccountInformation
 
         public void SetNomAccInfoPeriodBalance(NomAccInfoPeriodBalance pBalance, FinancialYear pFinancialYear, VCurrency pCurrency)
         {
-            // The previous rows are released before being replaced, as this state holds them.
+            // The previous rows are released before being replaced, as this state holds them, and
+            // the shown rows go, so that Initialize loads the new ones.
             NetHelpers.delVec(ref mBalances);
+            ClearBos();
             mBalances = pBalance.GetAllPeriodBalances();
             mHasOpeningBalance = pBalance.HasOpeningBalance();
             mHasClosingBalance = pBalance.HasClosingBalance();

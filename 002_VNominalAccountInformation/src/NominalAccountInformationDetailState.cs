@@ -249,6 +249,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     
     public void SetNomAccInfoPeriodBalanceRowListState(NomAccInfoPeriodBalanceRowListState NomAccInfoPeriodBalanceRowListState){
         mNomAccInfoPeriodBalanceRowListState = NomAccInfoPeriodBalanceRowListState;
+        mNomAccInfoPeriodBalanceRowListState.HideGraphics(mFrame.CheckBoxHideGraphics.Checked);
     }
     
     public void SetNominalLedgerAccountDetailState(NominalLedgerAccountDetailState NominalLedgerAccountDetailState){

@@ -22,14 +22,21 @@ namespace VarCom10
 
         public Color RequiredColor { get; set; }
 
-        public int ItemIndex
+        /// <summary>An index past the items, as 0 in an empty box, leaves the selection as it is.</summary>
+        public new int SelectedIndex
         {
-            get { return SelectedIndex; }
+            get { return base.SelectedIndex; }
             set
             {
                 if (value < Items.Count)
-                    SelectedIndex = value;
+                    base.SelectedIndex = value;
             }
+        }
+
+        public int ItemIndex
+        {
+            get { return SelectedIndex; }
+            set { SelectedIndex = value; }
         }
 
         /// <summary>Setting a string list fills the items with its strings.</summary>
