@@ -501,7 +501,9 @@ namespace VNominalAccountInformation {
 			UpdateBalance();
 			Guard guard = new Guard(mDocumentController);
 			try {
-				mFrame.CurrencyTypeVComboBox.SelectedIndex = currencyTypeIndex;
+				// Without foreign balances now, the type stays on the base currency that
+				// UpdateBalance chose.
+				mFrame.CurrencyTypeVComboBox.SelectedIndex = mForeignCurrencyStringList == null ? 0 : currencyTypeIndex;
 				mFrame.CurrencyComboBox.Items.Clear();
 				if (mFrame.CurrencyTypeVComboBox.SelectedIndex == 0) {
 					mFrame.CurrencyComboBox.Items.AddRange(mBaseCurrencyStringList.Strings.ToArray());

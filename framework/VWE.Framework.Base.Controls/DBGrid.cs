@@ -101,14 +101,17 @@ namespace VWE.Framework.Base.Controls
             get { return mSortOrder; }
         }
 
-        /// <summary>Sorts the bound list by the column's property.</summary>
+        /// <summary>
+        /// Sorts the bound list by the column's property; the rows are shown once the caller has
+        /// done with the list.
+        /// </summary>
         public new void Sort(DataGridViewColumn column, ListSortDirection direction)
         {
             int sign = direction == ListSortDirection.Ascending ? 1 : -1;
             ArrayList.Adapter(mList).Sort(Comparer<object>.Create((a, b) => sign * Compare(GetValue(a, column.Index), GetValue(b, column.Index))));
             mSortedColumn = column;
             mSortOrder = direction == ListSortDirection.Ascending ? SortOrder.Ascending : SortOrder.Descending;
-            Refresh();
+            BeginInvoke((Action)Refresh);
         }
 
         private static int Compare(object a, object b)
