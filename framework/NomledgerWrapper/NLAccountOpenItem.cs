@@ -122,6 +122,37 @@ namespace NomledgerWrapper
             return allocated == mAmount ? AllocationStateEnum.allocationstateAllocated : AllocationStateEnum.allocationstatePartiallyAllocated;
         }
 
+        /// <summary>The values the open item list binds its columns to.</summary>
+        public VDate Date
+        {
+            get { return mDate; }
+        }
+
+        public string Reference
+        {
+            get { return mReference; }
+        }
+
+        public decimal Amount
+        {
+            get { return mAmount; }
+        }
+
+        public decimal AllocatedAmount
+        {
+            get { return GetAllocatedAmount().GetDecimal(); }
+        }
+
+        public decimal RemainingAmount
+        {
+            get { return GetRemainingAmount().GetDecimal(); }
+        }
+
+        public AllocationStateEnum AllocationState
+        {
+            get { return GetAllocationState(); }
+        }
+
         /// <summary>The open items of the account in the setting's company, the earliest first, handed out in batches.</summary>
         public static NLAccountOpenItemCallback GetNLAccountOpenItems(NominalLedgerItemMedium account)
         {

@@ -4,6 +4,7 @@ using VarCom10;
 
 namespace VNLAccountOpenItem
 {
+    /// <summary>The open items of the account that the data source has selected.</summary>
     public class NLAccountOpenItemMediumListState : NLAccountOpenItemCallbackListState
     {
         public static string STATE_ID = "NLAccountOpenItemMediumListState";
@@ -22,6 +23,18 @@ namespace VNLAccountOpenItem
             return STATE_ID;
         }
 
+        /// <summary>Loads the account's open items on the first entry after SetLoaded(false); otherwise keeps the list.</summary>
+        public override void Initialize()
+        {
+            if (mLoaded)
+            {
+                FillData();
+                return;
+            }
+            mLoaded = true;
+            Load();
+        }
+
         public void SetLoaded(bool loaded)
         {
             mLoaded = loaded;
@@ -29,7 +42,9 @@ namespace VNLAccountOpenItem
 
         public override NLAccountOpenItemCallback GetCallback()
         {
-            return NLAccountOpenItem.GetNLAccountOpenItems(mDataSource.GetSelected());
+            NominalLedgerItemMedium account = mDataSource.GetSelected();
+            mPanel.AccountVLabel.Text = account.GetNominalLedgerItemShort().ToString();
+            return NLAccountOpenItem.GetNLAccountOpenItems(account);
         }
     }
 }
