@@ -147,6 +147,25 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnAllocationWithoutAdjustmentOffersNoAdjustmentPage()
+        {
+            using (TVMainForm mainForm = TestWindow.Start())
+            {
+                var form = OpenAccount(mainForm, "1360");
+                NominalAccountWindow.Run(form, form.OpenItemAction);
+                NominalAccountWindow.SelectRow(form.NLAccountOpenItemCallbackListPanel1.Grid, "10.07.2026");
+                NominalAccountWindow.Run(form, "DetailAction");
+                NominalAccountWindow.Run(form, "DetailAction");
+                NominalAccountWindow.Run(form, "DetailAction");
+                var detail = form.NLAccountOpenItemAllocationDetailPanel1;
+                Assert.Equal(14, Page(form));
+                Assert.Equal("TR-0703 Transfer to money in transit", detail.DebitOpenItemVEdit.Text);
+                Assert.Equal("", detail.AdjustmentVNumberField.Text);
+                Assert.False(detail.AdjustmentButton.Enabled);
+            }
+        }
+
+        [Fact]
         public void ShowAllocatedOpenItemOpensTheOpenItemOfTheSelectedEntry()
         {
             using (TVMainForm mainForm = TestWindow.Start())

@@ -29,7 +29,11 @@ namespace VNLAccountOpenItem
             mOpenItemSource = openItemSource;
         }
 
-        /// <summary>Lists the allocations afresh, as the open item may have changed, and keeps the allocation selected before.</summary>
+        /// <summary>
+        /// Lists the allocations afresh, as the open item may have changed, and keeps the allocation
+        /// selected before. The grid is taken over first: the detail panel's grid serves every open
+        /// item detail state on that panel.
+        /// </summary>
         public override void Initialize()
         {
             string selectedOid = IsValid() ? GetSelected().GetObjectID() : "";

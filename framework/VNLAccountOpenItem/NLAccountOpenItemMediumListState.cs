@@ -26,13 +26,13 @@ namespace VNLAccountOpenItem
         /// <summary>Loads the account's open items on the first entry after SetLoaded(false); otherwise keeps the list.</summary>
         public override void Initialize()
         {
-            if (mLoaded)
+            if (!mLoaded)
             {
-                FillData();
-                return;
+                mLoaded = true;
+                Load();
             }
-            mLoaded = true;
-            Load();
+            else
+                FillData();
         }
 
         public void SetLoaded(bool loaded)

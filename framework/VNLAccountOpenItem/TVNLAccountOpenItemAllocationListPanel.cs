@@ -12,14 +12,15 @@ namespace VNLAccountOpenItem
         public TVNLAccountOpenItemAllocationListPanel()
         {
             Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Date" });
-            Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Debit Open Item" });
-            Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Credit Open Item" });
+            Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Debit Open Item", Width = 110 });
+            Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Credit Open Item", Width = 110 });
             Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Amount", DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
             Grid.Columns.Add(new VDataGridEditColumn { HeaderText = "Adjustment", DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
             Grid.MultiSelect = false;
             Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             Grid.Dock = DockStyle.Fill;
             OpenItemVLabel.AutoSize = false;
+            OpenItemVLabel.Height = 20;
             OpenItemVLabel.Dock = DockStyle.Top;
             OpenItemVLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             Controls.Add(Grid);

@@ -16,8 +16,8 @@ namespace VNLAccountOpenItem
             Grid.Columns.Add(new DBGridViewDateTimeColumn { HeaderText = "Date" });
             Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Reference" });
             Grid.Columns.Add(new DBGridViewNumericColumn { HeaderText = "Amount", DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
-            Grid.Columns.Add(new DBGridViewNumericColumn { HeaderText = "Allocated Amount", DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
-            Grid.Columns.Add(new DBGridViewNumericColumn { HeaderText = "Remaining Amount", DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
+            Grid.Columns.Add(new DBGridViewNumericColumn { HeaderText = "Allocated Amount", Width = 120, DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
+            Grid.Columns.Add(new DBGridViewNumericColumn { HeaderText = "Remaining Amount", Width = 120, DefaultCellStyle = { Alignment = DataGridViewContentAlignment.MiddleRight } });
             Grid.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "Allocation State", Width = 140 });
             Grid.ReadOnly = true;
             Grid.MultiSelect = false;
@@ -26,6 +26,7 @@ namespace VNLAccountOpenItem
             Grid.CellValueNeeded += Grid_CellValueNeeded;
             Grid.CellDoubleClick += Grid_CellDoubleClick;
             AccountVLabel.AutoSize = false;
+            AccountVLabel.Height = 20;
             AccountVLabel.Dock = DockStyle.Top;
             AccountVLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             Controls.Add(Grid);
