@@ -130,10 +130,12 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "1.000,00", "773,10" }, NominalAccountWindow.Column(panel.EntryGrid, 4));
                 Assert.True(panel.NumberVEdit.ReadOnly);
 
-                NominalAccountWindow.SelectRow(panel.EntryGrid, "200102");
+                NominalAccountWindow.SelectRow(panel.EntryGrid, "200101");
                 NominalAccountWindow.Run(form, "DetailAction");
                 var cheque = form.ChequeDepositEntryDetailPanel1;
                 Assert.Equal(8, form.VPageControlWithoutTabs1.SelectedIndex);
+                Assert.Equal("200101", cheque.ChequeNumberVEdit.Text);
+                NominalAccountWindow.Run(form, "NextAction");
                 Assert.Equal(new[] { "SE-2601", "200102", "Meier GmbH", "06.02.2026", "1400 Trade receivables", "773,10", "EUR" },
                     new TextBox[] { cheque.DepositNumberVEdit, cheque.ChequeNumberVEdit, cheque.DrawerVEdit, cheque.ChequeDateVDateField, cheque.AccountVEdit,
                         cheque.AmountVNumberField, cheque.CurrencyVEdit }.Select(f => f.Text));

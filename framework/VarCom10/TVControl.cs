@@ -30,8 +30,10 @@ namespace VarCom10
             T grid = new T { Dock = DockStyle.Fill };
             foreach (string header in headers)
                 grid.Columns.Add(new VDataGridEditColumn { HeaderText = header });
-            Padding = new Padding(10, 10 + row * 25, 10, 10);
+            Padding = new Padding(10, 0, 10, 10);
             Controls.Add(grid);
+            // The space of the fields' rows scales with the fields, which a padding would not.
+            Controls.Add(new Panel { Dock = DockStyle.Top, Height = 10 + row * 25 });
             return grid;
         }
 
