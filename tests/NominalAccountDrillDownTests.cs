@@ -12,18 +12,31 @@ namespace Enterprise.Tests
 {
     public class NominalAccountDrillDownTests
     {
-        /// <summary>Lists the account's entries, selects the first of the transaction with the number and opens it with Detail.</summary>
-        private static TVNominalAccountInformationForm OpenEntry(TVMainForm mainForm, string code, string number)
+        /// <summary>Lists the accounts and opens the entry search for the one with the code.</summary>
+        private static TVNominalAccountInformationForm OpenSearch(TVMainForm mainForm, string code)
         {
             var form = NominalAccountWindow.Open(mainForm);
             NominalAccountWindow.Run(form, "ReloadAction");
             NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, code);
             NominalAccountWindow.Run(form, form.SearchTransactionsAction);
+            return form;
+        }
+
+        /// <summary>Selects the first listed entry of the transaction with the number and runs the list's Detail.</summary>
+        private static void Detail(TVNominalAccountInformationForm form, string number)
+        {
             var entries = form.VNomAccInfoTransactionEntryListFrame1;
-            NominalAccountWindow.Run(form, "ReloadAction");
             entries.Grid.CurrentCell = entries.Grid.Rows[Array.IndexOf(NominalAccountWindow.Column(entries.Grid, 4), number)].Cells[0];
             Application.DoEvents();
             NominalAccountWindow.Run(form, entries.DetailAction);
+        }
+
+        /// <summary>Lists the account's entries and opens the transaction with the number.</summary>
+        private static TVNominalAccountInformationForm OpenEntry(TVMainForm mainForm, string code, string number)
+        {
+            var form = OpenSearch(mainForm, code);
+            NominalAccountWindow.Run(form, "ReloadAction");
+            Detail(form, number);
             return form;
         }
 
@@ -153,10 +166,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = NominalAccountWindow.Open(mainForm);
-                NominalAccountWindow.Run(form, "ReloadAction");
-                NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, "1200");
-                NominalAccountWindow.Run(form, form.SearchTransactionsAction);
+                var form = OpenSearch(mainForm, "1200");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 entries.VEnterDatePanel1.SetFinancialYear(new FinancialYear());
                 entries.VEnterDatePanel1.SetTransactionDateFromDate(new VDate("2025-01-01"));
@@ -165,8 +175,7 @@ namespace Enterprise.Tests
                 var panel = form.ChequeDepositDetailPanel1;
                 foreach (string[] deposit in new[] { new[] { "SE-2501", "100001" }, new[] { "SE-2601", "200101|200102" } })
                 {
-                    entries.Grid.CurrentCell = entries.Grid.Rows[Array.IndexOf(NominalAccountWindow.Column(entries.Grid, 4), deposit[0])].Cells[0];
-                    NominalAccountWindow.Run(form, entries.DetailAction);
+                    Detail(form, deposit[0]);
                     Assert.Equal(deposit[0], panel.NumberVEdit.Text);
                     Assert.Equal(deposit[1], string.Join("|", NominalAccountWindow.Column(panel.EntryGrid, 0)));
                     AssertBackToEntries(form);
@@ -197,15 +206,10 @@ namespace Enterprise.Tests
             using (TVMainForm mainForm = TestWindow.Start())
             using (Timer closer = new Timer { Interval = 50 })
             {
-                var form = NominalAccountWindow.Open(mainForm);
-                NominalAccountWindow.Run(form, "ReloadAction");
-                NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, "1200");
-                NominalAccountWindow.Run(form, form.SearchTransactionsAction);
+                var form = OpenSearch(mainForm, "1200");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 entries.VEnterDatePanel1.Controls.OfType<ComboBox>().Single(c => c.Items.Contains("with outsourced data")).SelectedItem = "with outsourced data";
                 NominalAccountWindow.Run(form, "ReloadAction");
-                entries.Grid.CurrentCell = entries.Grid.Rows[Array.IndexOf(NominalAccountWindow.Column(entries.Grid, 4), "NL-2602")].Cells[0];
-                Application.DoEvents();
 
                 string hint = null;
                 closer.Tick += (sender, e) =>
@@ -218,7 +222,7 @@ namespace Enterprise.Tests
                     box.Close();
                 };
                 closer.Start();
-                NominalAccountWindow.Run(form, entries.DetailAction);
+                Detail(form, "NL-2602");
                 Assert.Equal("Transactions cannot be shown in detail while all outsourced data is shown.", hint);
                 Assert.Equal(1, form.VPageControlWithoutTabs1.SelectedIndex);
             }
