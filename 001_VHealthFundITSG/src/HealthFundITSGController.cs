@@ -28,6 +28,25 @@ namespace VHealthFundITSG
     private TVAskUpdateMessageForm mAskUpdateMessageForm;
     private TVProxyMessageForm mProxyMessageForm;
 
+    public HealthFundITSGController(TVDocument document)
+      : base(document)
+    {
+      mForm = (TVHealthFundITSGForm)document;
+      mVDate = new VDate();
+      mDateForDues = new VDate();
+      mTypeOfHealthFundEnumStringList = new TypeOfHealthFundEnumStringList();
+      mAnswerBackEnumStringList = new AnswerBackEnumStringList();
+      mRefundSIEREnumStringList = new RefundSIEREnumStringList();
+      mVBankSearchForm = new TVBankSearchForm();
+      mHealthFundSearchForm = new TVHealthFundSearchForm();
+      mVPostalCodeSearchForm = new TVPostalCodeSearchForm();
+      mImportMessageForm = new TVImportMessageForm();
+      mMemoMessageForm = new TVMemoMessageForm();
+      mCreateFromItsgMessageForm = new TVCreateFromItsgMessageForm();
+      mAskUpdateMessageForm = new TVAskUpdateMessageForm();
+      mProxyMessageForm = new TVProxyMessageForm();
+    }
+
     /// <summary>Übergibt die aktuell benötigte Tabulatorsortierung.</summary>
     public static void GetSortierung(ref Sortierung sortierung)
     {
@@ -90,6 +109,12 @@ namespace VHealthFundITSG
     public void SetDateForDues(VDate dateForDues)
     {
       mDateForDues.CopyFrom(dateForDues);
+    }
+
+    /// <summary>Copies the valid-from date of the record last taken from the page.</summary>
+    public void SetmVDate(VDate date)
+    {
+      mVDate.CopyFrom(date);
     }
 
     public TVImportMessageForm GetImportMessageForm()

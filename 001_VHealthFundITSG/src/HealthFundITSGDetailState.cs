@@ -32,6 +32,44 @@ namespace VHealthFundITSG
 		private string mOidHealthFundDAV;
 
 		/// <summary>
+		/// The three detail states share one frame; the frame is bound to a state only when the
+		/// state is entered (Initialize).
+		/// </summary>
+		public HealthFundITSGDetailState(TVControl frame, HealthFundITSGController controller, HealthFundITSGListState dataSource)
+			: base(controller, dataSource)
+		{
+			mController = controller;
+			mFrame = (TVHealthFundITSGDetailFrame)frame;
+			mStateValidFrom = new VDate();
+			mHealthFundRoot = new HealthFundRoot();
+			mHealthFundTP = new HealthFundTP();
+			mAddress = new PostalAddress();
+			mStringList = new TTntStringList();
+			mStringList.Add("Zu dieser Eingabe gibt es keine Postleitzahl.");
+			mStringList.Add("Postleitzahl auswählen");
+			mStringList.Add("Bitte mindestens zwei Zeichen eingeben.");
+			mFrame.TypeOfHealthFundITSGVComboBox.VItems = controller.GetTypeOfHealthFundEnumStringList();
+			mFrame.AnswerBackVComboBox.VItems = controller.GetAnswerBackEnumStringList();
+			mFrame.U1RefundSocialInsuranceERVComboBox.VItems = controller.GetRefundSIEREnumStringList();
+			mFrame.U2RefundSocialInsuranceERVComboBox.VItems = controller.GetRefundSIEREnumStringList();
+		}
+
+		/// <summary>
+		/// Binds the shared frame to this state and takes the selected fund's root, values and
+		/// address before the page is filled. Only the standard detail can be edited; the history
+		/// details show their versions read-only.
+		/// </summary>
+		public override void Initialize()
+		{
+			mFrame.SetState(this);
+			mHealthFundRoot.op_Assign(mDataSource.GetSelected().GetHealthFundRoot());
+			mHealthFundTP.op_Assign(mDataSource.GetSelected().GetHealthFundTP());
+			mAddress.op_Assign(mHealthFundTP.GetAddress());
+			FieldsEnabled(mListType == StateType.STANDARD);
+			base.Initialize();
+		}
+
+		/// <summary>
 		/// Called from Dispose(true) before the owned objects are disposed. It detaches the frame
 		/// so it no longer refers to this state.
 		/// </summary>
@@ -670,6 +708,47 @@ namespace VHealthFundITSG
 		{
 			mFrame.DuesVNIVGrid.SetCellValue(0, 0, mHealthFundTP.GetDuesVNIGeneral());
 			mFrame.DuesVNIVGrid.SetCellValue(1, 0, mHealthFundTP.GetVniAbleForGrantGen());
+		}
+
+		/// <summary>
+		/// Shows the dues of mHealthFundTP again in both dues grids, after SetDuesVHIValues set
+		/// them for a changed valid-from date.
+		/// </summary>
+		public void FillDues()
+		{
+			using (Guard guard = new Guard(mController))
+			{
+				FillDuesVHIVGrid();
+				FillDuesVNIVGrid();
+			}
+		}
+
+		/// <summary>
+		/// Looks up the postal codes that start with postalCode and whose city starts with city. A
+		/// single hit is taken at once unless showList is set; several are offered in the postal code
+		/// search dialog. The chosen postal code fills postal code, city and district.
+		/// </summary>
+		public void SearchPostalCode(bool showList, string postalCode, string city)
+		{
+			List<PostalCode> postalCodes = PostalCode.GetPostalCodes(postalCode, city);
+			PostalCode selected = null;
+			if (postalCodes.Count == 0)
+				TVMessageDialog.ShowMessage(mStringList.Strings[0]);
+			else if (postalCodes.Count == 1 && !showList)
+				selected = postalCodes[0];
+			else
+			{
+				mController.GetPostalCodeSearchForm().Text = mStringList.Strings[1];
+				mController.GetPostalCodeSearchForm().SetPostalCodes(postalCodes);
+				if (mController.GetPostalCodeSearchForm().ShowDialog() == DialogResult.OK)
+					selected = mController.GetPostalCodeSearchForm().GetSelected();
+			}
+			if (selected != null)
+			{
+				mFrame.PostalCodeVEdit.Text = selected.GetPostalCode();
+				mFrame.DomicileVEditPanel.Text = selected.GetCity();
+				mFrame.DistrictVEdit.Text = selected.GetDistrict();
+			}
 		}
 		
 		/// <summary>

@@ -1,5 +1,4 @@
 using BaseWrapper;
-using ForwardSoftware.Windows.Forms.SharedImageLists;
 using PersonnelGui;
 using PersonnelStringLists;
 using PersonnelWrapper;
@@ -33,6 +32,27 @@ namespace VHealthFundITSG
         #endregion Fields
 
         #region Constructors
+
+        /// <summary>
+        /// The main list gets null as dataSource; the history and effective lists get the main list,
+        /// whose selected fund they show.
+        /// </summary>
+        public HealthFundITSGListState(TVControl frame, HealthFundITSGController controller, HealthFundITSGListState dataSource)
+            : base(controller, ((TVHealthFundITSGListFrame)frame).Grid)
+        {
+            mController = controller;
+            mFrame = (TVHealthFundITSGListFrame)frame;
+            mDataSource = dataSource;
+            mStringList = new TTntStringList();
+            mStringList.Add("Zeitpunkt:");
+            mStringList.Add("ausgewählte Krankenkassen übernehmen ab:");
+            mStringList.Add("ausgewählte Krankenkassen vergleichen zum:");
+            mStringList.Add("ausgewählte Krankenkassen abgleichen ab:");
+            mTypeOfHealthFundEnumStringListForFilter = new TypeOfHealthFundEnumStringList(true);
+            mAnswerBackEnumStringListForFilter = new AnswerBackEnumStringList(true);
+            mFrame.TypeOfHealthFundITSGVComboBox.VItems = mTypeOfHealthFundEnumStringListForFilter;
+            mFrame.TypeOfHealthFundITSGVComboBox.SelectedIndex = 0;
+        }
 
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose(bool disposing)

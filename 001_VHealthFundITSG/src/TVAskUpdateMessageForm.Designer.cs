@@ -16,6 +16,12 @@ namespace VHealthFundITSG
         public VarCom10.TVTranslator VTranslator1;
         private System.ComponentModel.Container components = null;
         private readonly VDateTime mTDateTime = new VDateTime();
+
+        public TVAskUpdateMessageForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -17,6 +17,12 @@ namespace VHealthFundITSG
         public VarCom10.TVTranslator VTranslator1;
         private System.ComponentModel.Container components = null;
         private readonly VDateTime mTDateTime = new VDateTime();
+
+        public TVCreateFromItsgMessageForm()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

@@ -23,6 +23,12 @@ namespace VHealthFundITSG
 		private System.ComponentModel.Container components;
 		private readonly VDateTime mTDateTime;
 
+		public TVImportMessageForm()
+		{
+			mTDateTime = new VDateTime();
+			InitializeComponent();
+		}
+
 		public string GetPathVEditText()
 		{
             string Result = this.PathVEdit.Text;

@@ -21,6 +21,12 @@ namespace VHealthFundITSG
 		private System.ComponentModel.Container components;
 		private readonly VDateTime mTDateTime;
 
+		public TVMemoMessageForm()
+		{
+			mTDateTime = new VDateTime();
+			InitializeComponent();
+		}
+
 		private void DisposeResources()
 		{
 			if (components != null)

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace VarCom10
@@ -46,6 +47,17 @@ namespace VarCom10
         public bool IsChanged()
         {
             return mEdit.IsChanged();
+        }
+
+        public bool Required { get; set; }
+
+        public Color RequiredColor { get; set; }
+
+        /// <summary>The image of the search button.</summary>
+        public Bitmap Bitmap
+        {
+            get { return (Bitmap)mButton.Image; }
+            set { mButton.Image = value; }
         }
     }
 }

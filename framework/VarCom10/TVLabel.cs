@@ -15,5 +15,11 @@ namespace VarCom10
         {
             AutoSize = true;
         }
+
+        public AutoSizeMode AutoSizeMode
+        {
+            get { return GetAutoSizeMode(); }
+            set { SetAutoSizeMode(value); }
+        }
     }
 }

@@ -15,5 +15,7 @@ namespace VarCom10
         {
             Multiline = true;
         }
+
+        public bool UseMaxDBSize { get; set; }
     }
 }

@@ -45,5 +45,7 @@ namespace VarCom10
         {
             return (int)GetFixed().GetDecimal();
         }
+
+        public bool ShowZero { get; set; }
     }
 }
