@@ -54,12 +54,18 @@ namespace PersonnelGui
             return mBos;
         }
 
-        /// <summary>Loads the list with every row unticked.</summary>
+        /// <summary>
+        /// Loads the list with every row unticked; the row is selected again once the ticks are in
+        /// place, so the current tick cell is not edited as text.
+        /// </summary>
         public override void Load()
         {
             base.Load();
+            mGrid.CurrentCell = null;
             for (int row = 0; row < mBos.Count; row++)
                 mGrid.SetCellValue(0, row, false);
+            if (IsValid())
+                mGrid.SelectRow(mPos);
             SetChanged(false);
         }
 
