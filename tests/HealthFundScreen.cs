@@ -82,14 +82,14 @@ namespace Enterprise.Tests
             dialog.Shown += handler;
         }
 
-        /// <summary>Answers the next memo dialog with OK and hands back its text.</summary>
+        /// <summary>Answers the next memo dialog with OK and hands back its text, lines ending in "\n".</summary>
         public static Func<string> AnswerMemo(TVHealthFundITSGForm form)
         {
             TVMemoMessageForm memo = ((HealthFundITSGController)form.GetDocumentController()).GetMemoMessageForm();
             string text = null;
             Answer(memo, m =>
             {
-                text = m.MessageVMemo.Text;
+                text = m.MessageVMemo.Text.Replace(Environment.NewLine, "\n");
                 m.OKButton.PerformClick();
             });
             return () => text;

@@ -218,14 +218,15 @@ namespace PersonnelWrapper
                 }
             }
             DataStore.Save(ITSG_STORE);
-            return "Beitragssatzdatei gültig ab " + validFrom + "\r\n"
-                + "gelesen: " + entries.Count + ", neu: " + added + ", geändert: " + changed + "\r\n" + details;
+            return "Beitragssatzdatei gültig ab " + validFrom + Environment.NewLine
+                + "gelesen: " + entries.Count + ", neu: " + added + ", geändert: " + changed + Environment.NewLine + details;
         }
 
         /// <summary>Lists, fund by fund, the values in which the company's fund valid at date differs from the rate list.</summary>
         public static string CompareToItsg(List<HealthFund> healthFunds, VDate date)
         {
-            StringBuilder report = new StringBuilder("Vergleich mit den eigenen Krankenkassen zum " + date + "\r\n");
+            StringBuilder report = new StringBuilder();
+            report.AppendLine("Vergleich mit den eigenen Krankenkassen zum " + date);
             foreach (HealthFund healthFund in healthFunds)
             {
                 report.AppendLine(healthFund.GetTitle());

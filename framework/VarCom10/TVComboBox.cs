@@ -32,16 +32,17 @@ namespace VarCom10
             }
         }
 
-        /// <summary>Setting a string list fills the items with its strings.</summary>
+        /// <summary>Setting a string list fills the items with its strings; null keeps the items the designer added.</summary>
         public VStringList VItems
         {
             get { return mVItems; }
             set
             {
                 mVItems = value;
+                if (value == null)
+                    return;
                 Items.Clear();
-                if (value != null)
-                    Items.AddRange(value.Strings.ToArray());
+                Items.AddRange(value.Strings.ToArray());
             }
         }
 
