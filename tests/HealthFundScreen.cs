@@ -70,7 +70,7 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Answers the dialog the next time it is shown.</summary>
+        /// <summary>Answers the dialog when it is shown; Shown comes only the first time a form is shown.</summary>
         public static void Answer<T>(T dialog, Action<T> answer) where T : Form
         {
             EventHandler handler = null;
@@ -220,6 +220,29 @@ namespace Enterprise.Tests
         public void Dispose()
         {
             mListener.Stop();
+        }
+    }
+
+    /// <summary>A proxy that every request goes through, local ones too (WebProxy leaves 127.0.0.1 out).</summary>
+    internal sealed class LocalProxy : IWebProxy
+    {
+        private readonly Uri mAddress;
+
+        public LocalProxy(Uri address)
+        {
+            mAddress = address;
+        }
+
+        public ICredentials Credentials { get; set; }
+
+        public Uri GetProxy(Uri destination)
+        {
+            return mAddress;
+        }
+
+        public bool IsBypassed(Uri host)
+        {
+            return false;
         }
     }
 }
