@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BaseWrapper;
 using Enterprise;
+using PersonnelWrapper;
 using VarCom10;
 using VHealthFundITSG;
 using Xunit;
@@ -168,11 +170,17 @@ namespace Enterprise.Tests
                 HealthFundScreen.Select(form, "Muster Ersatzkasse");
                 HealthFundScreen.Act(mainForm, "DetailAction");
                 Assert.False(NetHelpers.FindActionByName(mainForm, "SaveAction").Enabled);
-                form.VHealthFundITSGDetailFrame1.ShortDescriptionVEdit.Text = "Muster EK Nord";
+                TVHealthFundITSGDetailFrame frame = form.VHealthFundITSGDetailFrame1;
+                frame.ShortDescriptionVEdit.Text = "Muster EK Nord";
                 Assert.True(NetHelpers.FindActionByName(mainForm, "SaveAction").Enabled);
+                frame.PageControl1.SelectedTab = frame.TabSheet2;
+                Application.DoEvents();
                 HealthFundScreen.Act(mainForm, "SaveAction");
                 Assert.False(NetHelpers.FindActionByName(mainForm, "SaveAction").Enabled);
                 Assert.Contains("shortDescription=\"Muster EK Nord\"", HealthFundScreen.RateListFile());
+                HealthFund saved = HealthFund.GetActiveHealthFundItsgs(new List<HealthFundFilter> { new HealthFundFilter() }, new Sortierung())[4];
+                Assert.Equal(14.6m, saved.GetHealthFundTP().GetPercentageGeneral().GetDecimal());
+                Assert.Equal(70m, saved.GetHealthFundTP().GetAssessments()[0].GetRefundPercentage().GetDecimal());
 
                 HealthFundScreen.Act(mainForm, "BackAction");
                 HealthFundScreen.Act(mainForm, "ReloadAction");
