@@ -12,15 +12,6 @@ namespace Enterprise.Tests
 {
     public class NominalAccountDrillDownTests
     {
-        /// <summary>Lists the accounts and opens the entry search for the one with the code.</summary>
-        private static TVNominalAccountInformationForm OpenSearch(TVMainForm mainForm, string code)
-        {
-            var form = NominalAccountWindow.Open(mainForm);
-            NominalAccountWindow.Run(form, "ReloadAction");
-            NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, code);
-            NominalAccountWindow.Run(form, form.SearchTransactionsAction);
-            return form;
-        }
 
         /// <summary>Selects the first listed entry of the transaction with the number and runs the list's Detail.</summary>
         private static void Detail(TVNominalAccountInformationForm form, string number)
@@ -34,7 +25,7 @@ namespace Enterprise.Tests
         /// <summary>Lists the account's entries and opens the transaction with the number.</summary>
         private static TVNominalAccountInformationForm OpenEntry(TVMainForm mainForm, string code, string number)
         {
-            var form = OpenSearch(mainForm, code);
+            var form = NominalAccountWindow.OpenSearch(mainForm, code);
             NominalAccountWindow.Run(form, "ReloadAction");
             Detail(form, number);
             return form;
@@ -166,7 +157,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = OpenSearch(mainForm, "1200");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1200");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 entries.VEnterDatePanel1.SetFinancialYear(new FinancialYear());
                 entries.VEnterDatePanel1.SetTransactionDateFromDate(new VDate("2025-01-01"));
@@ -206,7 +197,7 @@ namespace Enterprise.Tests
             using (TVMainForm mainForm = TestWindow.Start())
             using (Timer closer = new Timer { Interval = 50 })
             {
-                var form = OpenSearch(mainForm, "1200");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1200");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 entries.VEnterDatePanel1.Controls.OfType<ComboBox>().Single(c => c.Items.Contains("with outsourced data")).SelectedItem = "with outsourced data";
                 NominalAccountWindow.Run(form, "ReloadAction");

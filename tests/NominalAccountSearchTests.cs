@@ -10,15 +10,6 @@ namespace Enterprise.Tests
 {
     public class NominalAccountSearchTests
     {
-        /// <summary>Opens the document, lists the accounts and opens the entry search for one of them.</summary>
-        private static TVNominalAccountInformationForm OpenSearch(TVMainForm mainForm, string code)
-        {
-            var form = NominalAccountWindow.Open(mainForm);
-            NominalAccountWindow.Run(form, "ReloadAction");
-            NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, code);
-            NominalAccountWindow.Run(form, form.SearchTransactionsAction);
-            return form;
-        }
 
         private static NomAccInfoTransactionEntryListState SearchState(TVNominalAccountInformationForm form)
         {
@@ -35,7 +26,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = OpenSearch(mainForm, "1400");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1400");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 Assert.Equal(1, form.VPageControlWithoutTabs1.SelectedIndex);
                 Assert.Equal("Customers", entries.ShortNameEdit.Text);
@@ -58,7 +49,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = OpenSearch(mainForm, "1200");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1200");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 NominalAccountWindow.Run(form, "ReloadAction");
                 int all = entries.Grid.RowCount;
@@ -79,7 +70,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = OpenSearch(mainForm, "1400");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1400");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 NominalAccountWindow.Run(form, "ReloadAction");
                 int rows = entries.Grid.RowCount;
@@ -105,7 +96,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = OpenSearch(mainForm, "1400");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1400");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 NominalAccountWindow.Run(form, "ReloadAction");
                 Assert.Equal("CHF", entries.CurrencyComboBox.Text);
@@ -175,7 +166,7 @@ namespace Enterprise.Tests
         {
             using (TVMainForm mainForm = TestWindow.Start())
             {
-                var form = OpenSearch(mainForm, "1400");
+                var form = NominalAccountWindow.OpenSearch(mainForm, "1400");
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 NominalAccountWindow.Run(form, "ReloadAction");
                 Assert.True(entries.DetailAction.Enabled);

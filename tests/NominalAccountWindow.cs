@@ -16,6 +16,16 @@ namespace Enterprise.Tests
             return form;
         }
 
+        /// <summary>Lists the accounts and opens the entry search for the one with the code.</summary>
+        public static TVNominalAccountInformationForm OpenSearch(TVMainForm mainForm, string code)
+        {
+            TVNominalAccountInformationForm form = Open(mainForm);
+            Run(form, "ReloadAction");
+            SelectRow(form.VNominalAccountInformationListFrame1.Grid, code);
+            Run(form, form.SearchTransactionsAction);
+            return form;
+        }
+
         /// <summary>Runs a main window or document action as its button does, and waits until a load it starts has ended.</summary>
         public static void Run(TVNominalAccountInformationForm form, Burkovsky.Controls.TTntAction action)
         {

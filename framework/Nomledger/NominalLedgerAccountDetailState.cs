@@ -51,7 +51,7 @@ namespace Nomledger
 
         public void DisableView()
         {
-            mPanel.SetReadOnly();
+            mPanel.SetReadOnly(true);
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Windows.Forms;
 using VarCom10;
 
 namespace Nomledger
@@ -19,28 +18,20 @@ namespace Nomledger
 
         public TNominalLedgerAccountDetailPanel()
         {
-            CodeVEdit = AddEdit("Code", 0);
-            ShortNameVEdit = AddEdit("Short Name", 1);
-            DescriptionVEdit = AddEdit("Description", 2);
-            AccountTypeVEdit = AddEdit("Account Type", 3);
-            AccountCategoryVEdit = AddEdit("Account Category", 4);
-            SettingShortNameVEdit = AddEdit("Setting Shortname", 5);
+            CodeVEdit = AddField<TVEdit>("Code", 0, 0);
+            ShortNameVEdit = AddField<TVEdit>("Short Name", 0, 1);
+            DescriptionVEdit = AddField<TVEdit>("Description", 0, 2);
+            AccountTypeVEdit = AddField<TVEdit>("Account Type", 0, 3);
+            AccountCategoryVEdit = AddField<TVEdit>("Account Category", 0, 4);
+            SettingShortNameVEdit = AddField<TVEdit>("Setting Shortname", 0, 5);
             BalanceAccountVCheckBox = AddCheckBox("Balance Account", 6);
             OpenItemVCheckBox = AddCheckBox("Open Items", 7);
         }
 
-        private TVEdit AddEdit(string caption, int row)
-        {
-            TVEdit edit = new TVEdit { Location = new Point(150, 10 + row * 25), Width = 250 };
-            Controls.Add(new TVLabel { Text = caption, Location = new Point(10, 13 + row * 25) });
-            Controls.Add(edit);
-            return edit;
-        }
-
         private TVCheckBox AddCheckBox(string caption, int row)
         {
-            TVCheckBox checkBox = new TVCheckBox { Location = new Point(150, 10 + row * 25), AutoCheck = false };
-            Controls.Add(new TVLabel { Text = caption, Location = new Point(10, 13 + row * 25), CheckBox = checkBox });
+            TVCheckBox checkBox = new TVCheckBox { Location = new Point(140, 10 + row * 25), AutoCheck = false };
+            AddLabel(caption, 0, row).CheckBox = checkBox;
             Controls.Add(checkBox);
             return checkBox;
         }
@@ -48,16 +39,6 @@ namespace Nomledger
         public void SetState(NominalLedgerAccountDetailState state)
         {
             mState = state;
-        }
-
-        /// <summary>The fields show the account and take no input.</summary>
-        public void SetReadOnly()
-        {
-            foreach (Control control in Controls)
-            {
-                if (control is TextBox)
-                    ((TextBox)control).ReadOnly = true;
-            }
         }
     }
 }

@@ -39,7 +39,7 @@ namespace VNLAccountOpenItem
 
         public void DisableView()
         {
-            mPanel.SetReadOnly();
+            mPanel.SetReadOnly(true);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace VNLAccountOpenItem
 
         public void DisableView()
         {
-            mPanel.SetReadOnly();
+            mPanel.SetReadOnly(true);
         }
     }
 }

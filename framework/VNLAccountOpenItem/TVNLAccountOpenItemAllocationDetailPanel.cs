@@ -18,32 +18,14 @@ namespace VNLAccountOpenItem
 
         public TVNLAccountOpenItemAllocationDetailPanel()
         {
-            DateVDateField = AddField<TVDateField>("Date", 0);
-            AmountVNumberField = AddField<TVNumberField>("Amount", 1);
-            DebitOpenItemVEdit = AddField<TVEdit>("Debit Open Item", 2);
-            CreditOpenItemVEdit = AddField<TVEdit>("Credit Open Item", 3);
-            AdjustmentVNumberField = AddField<TVNumberField>("Adjustment", 4);
+            DateVDateField = AddField<TVDateField>("Date", 0, 0);
+            AmountVNumberField = AddField<TVNumberField>("Amount", 0, 1);
+            DebitOpenItemVEdit = AddField<TVEdit>("Debit Open Item", 0, 2);
+            CreditOpenItemVEdit = AddField<TVEdit>("Credit Open Item", 0, 3);
+            AdjustmentVNumberField = AddField<TVNumberField>("Adjustment", 0, 4);
             Controls.Add(DebitOpenItemButton);
             Controls.Add(CreditOpenItemButton);
             Controls.Add(AdjustmentButton);
-        }
-
-        private T AddField<T>(string caption, int row) where T : TextBox, new()
-        {
-            T field = new T { Location = new Point(150, 10 + row * 25), Width = 250 };
-            Controls.Add(new TVLabel { Text = caption, Location = new Point(10, 13 + row * 25) });
-            Controls.Add(field);
-            return field;
-        }
-
-        /// <summary>The fields show the allocation and take no input.</summary>
-        public void SetReadOnly()
-        {
-            foreach (Control control in Controls)
-            {
-                if (control is TextBox)
-                    ((TextBox)control).ReadOnly = true;
-            }
         }
     }
 }
