@@ -26,9 +26,10 @@ namespace VarCom10
             TextAlign = HorizontalAlignment.Right;
         }
 
+        /// <summary>Shows the value; a zero shows only when ShowZero is set.</summary>
         public void SetFixed(VFixed value)
         {
-            Text = value == null ? "" : value.ToString(IntegerOnly ? 0 : DecimalPlaces);
+            Text = value == null || (value.IsZero() && !ShowZero) ? "" : value.ToString(IntegerOnly ? 0 : DecimalPlaces);
         }
 
         public VFixed GetFixed()
@@ -38,7 +39,7 @@ namespace VarCom10
 
         public void SetInt(int value)
         {
-            Text = value.ToString();
+            Text = value == 0 && !ShowZero ? "" : value.ToString();
         }
 
         public int GetInt()
@@ -46,6 +47,6 @@ namespace VarCom10
             return (int)GetFixed().GetDecimal();
         }
 
-        public bool ShowZero { get; set; }
+        public bool ShowZero { get; set; } = true;
     }
 }
