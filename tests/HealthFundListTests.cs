@@ -69,14 +69,14 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "IKK Nord-Muster" }, HealthFundScreen.Keys(frame.Grid, state));
                 frame.HealthFundITSGVEdit.Text = "gibt es nicht";
                 HealthFundScreen.Act(mainForm, "ReloadAction");
-                Assert.Empty(state.GetBosList());
+                Assert.Equal(0, HealthFundScreen.Count(state));
                 Assert.False(NetHelpers.FindActionByName(mainForm, "DetailAction").Enabled);
                 frame.HealthFundITSGVEdit.Text = "";
                 frame.StdCompanyNumberVEdit.Text = "";
                 frame.LongDescriptionVEdit.Text = "";
                 frame.ResidenceVEdit.Text = "";
                 HealthFundScreen.Act(mainForm, "ReloadAction");
-                Assert.Equal(6, state.GetBosList().Count);
+                Assert.Equal(6, HealthFundScreen.Count(state));
             }
         }
 
@@ -230,7 +230,7 @@ namespace Enterprise.Tests
                 form.HistoryToolButton.PerformClick();
                 Assert.Equal(2, form.VPageControlWithoutTabs1.ActivePageIndex);
                 VStateGrid history = form.HVHealthFundITSGListFrame.Grid;
-                Assert.Equal(3, form.mHealthFundITSGHistoryListState.GetBosList().Count);
+                Assert.Equal(3, HealthFundScreen.Count(form.mHealthFundITSGHistoryListState));
                 Assert.False(history.Columns[0].Visible);
                 Assert.Equal("01.01.2024 31.12.2024 2,30", Version(history, 0));
                 Assert.Equal("01.01.2025 31.12.2025 2,70", Version(history, 1));
@@ -250,7 +250,7 @@ namespace Enterprise.Tests
                 form.EffectiveToolButton.PerformClick();
                 Assert.Equal(3, form.VPageControlWithoutTabs1.ActivePageIndex);
                 VStateGrid all = form.EVHealthFundITSGListFrame.Grid;
-                Assert.Equal(4, form.mHealthFundITSGEffectiveListState.GetBosList().Count);
+                Assert.Equal(4, HealthFundScreen.Count(form.mHealthFundITSGEffectiveListState));
                 Assert.Equal("01.01.2026  2,90", Version(all, 2));
                 Assert.Equal("19.12.2025", all.GetCellValueAsVDate(3, 2).ToString());
                 Assert.Equal("01.01.2026  3,10", Version(all, 3));

@@ -33,7 +33,7 @@ namespace Enterprise.Tests
                 form.ImportToolButton.PerformClick();
                 Assert.Equal("Beitragssatzdatei gültig ab 01.01.2026\ngelesen: 3, neu: 1, geändert: 1\ngeändert: AOK Musterland\nneu: Knappschaft Muster\n", memo());
                 VStateGrid grid = HealthFundScreen.Grid(form);
-                Assert.Equal(7, form.mHealthFundITSGListState.GetBosList().Count);
+                Assert.Equal(7, HealthFundScreen.Count(form.mHealthFundITSGListState));
                 Assert.Equal("MinersHealthFund", form.mHealthFundITSGListState.GetPos(HealthFundScreen.Row(grid, "Knappschaft Muster")).GetHealthFundTP().GetTypeOfHealthFund().ToString());
                 Assert.Equal(3.2m, grid.GetCellValueAsFixed(13, HealthFundScreen.Row(grid, "AOK Musterland")).GetDecimal());
             }
@@ -49,7 +49,7 @@ namespace Enterprise.Tests
                 Func<string> memo = ImportByDownload(form, 1);
                 Assert.Contains("gelesen: 3, neu: 1, geändert: 1", memo());
                 Assert.StartsWith("GET /itsg.xml ", server.Requests[0]);
-                Assert.Equal(7, form.mHealthFundITSGListState.GetBosList().Count);
+                Assert.Equal(7, HealthFundScreen.Count(form.mHealthFundITSGListState));
             }
         }
 

@@ -186,7 +186,7 @@ namespace Enterprise.Tests
                 TVHealthFundITSGForm form = HealthFundScreen.Open(mainForm, "DATE=15.12.2025");
                 form.EffectiveToolButton.PerformClick();
                 VStateGrid grid = form.EVHealthFundITSGListFrame.Grid;
-                Assert.Equal(3, form.mHealthFundITSGEffectiveListState.GetBosList().Count);
+                Assert.Equal(3, HealthFundScreen.Count(form.mHealthFundITSGEffectiveListState));
                 Assert.Equal("01.01.2025 31.12.2025 2,70", HealthFundListTests.Version(grid, 1));
                 Assert.Equal("01.01.2026  2,90", HealthFundListTests.Version(grid, 2));
             }

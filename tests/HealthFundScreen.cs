@@ -45,9 +45,18 @@ namespace Enterprise.Tests
         public static List<string> Keys(VStateGrid grid, HealthFundITSGListState state)
         {
             List<string> keys = new List<string>();
-            for (int row = 0; row < state.GetBosList().Count; row++)
+            for (int row = 0; state.IsValid(row); row++)
                 keys.Add(grid.GetCellValueAsString(1, row));
             return keys;
+        }
+
+        /// <summary>The number of funds the list holds.</summary>
+        public static int Count(HealthFundITSGListState state)
+        {
+            int count = 0;
+            while (state.IsValid(count))
+                count++;
+            return count;
         }
 
         /// <summary>Ticks or unticks a row as a click on its check box does.</summary>

@@ -59,16 +59,6 @@ namespace BaseWrapper
             return mDate ?? DateTime.MinValue;
         }
 
-        public int GetYear()
-        {
-            return GetDateTime().Year;
-        }
-
-        public int GetMonth()
-        {
-            return GetDateTime().Month;
-        }
-
         public VDate GetFirstDayOfMonth()
         {
             if (mDate == null)

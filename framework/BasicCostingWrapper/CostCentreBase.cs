@@ -16,13 +16,6 @@ namespace BasicCostingWrapper
         {
         }
 
-        public CostCentreBase(CostCentreBase other)
-        {
-            mObjectID = other.mObjectID;
-            Code = other.Code;
-            Name = other.Name;
-        }
-
         /// <summary>The company's cost centres by code.</summary>
         public static List<CostCentreBase> GetCostCentres(string companyOid)
         {

@@ -16,13 +16,6 @@ namespace BasicCostingWrapper
         {
         }
 
-        public CostUnitShort(CostUnitShort other)
-        {
-            mObjectID = other.mObjectID;
-            Code = other.Code;
-            Name = other.Name;
-        }
-
         /// <summary>The company's cost units by code.</summary>
         public static List<CostUnitShort> GetCostUnits(string companyOid)
         {

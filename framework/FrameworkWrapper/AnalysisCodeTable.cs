@@ -14,7 +14,6 @@ namespace FrameworkWrapper
         private int mNumber;
         private string mName = "";
         private List<string> mCodes = new List<string>();
-        private List<string> mCodeNames = new List<string>();
         private string mCode = "";
 
         public AnalysisCodeTable()
@@ -32,7 +31,6 @@ namespace FrameworkWrapper
             mNumber = other.mNumber;
             mName = other.mName;
             mCodes = new List<string>(other.mCodes);
-            mCodeNames = new List<string>(other.mCodeNames);
             mCode = other.mCode;
         }
 
@@ -49,11 +47,6 @@ namespace FrameworkWrapper
         public List<string> GetCodes()
         {
             return mCodes;
-        }
-
-        public List<string> GetCodeNames()
-        {
-            return mCodeNames;
         }
 
         public string GetCode()
@@ -88,7 +81,6 @@ namespace FrameworkWrapper
             foreach (XElement code in element.Elements("Code"))
             {
                 table.mCodes.Add(DataStore.GetString(code, "code"));
-                table.mCodeNames.Add(DataStore.GetString(code, "name"));
             }
             return table;
         }

@@ -10,7 +10,6 @@ namespace NomledgerWrapper
     /// </summary>
     public class NLAccountAllocationAdjustment : VObject
     {
-        private string mAllocationOid = "";
         private string mOpenItemOid = "";
         private VDate mDate = VDate.Empty();
         private decimal mAmount;
@@ -20,23 +19,6 @@ namespace NomledgerWrapper
 
         public NLAccountAllocationAdjustment()
         {
-        }
-
-        public NLAccountAllocationAdjustment(NLAccountAllocationAdjustment other)
-        {
-            mObjectID = other.mObjectID;
-            mAllocationOid = other.mAllocationOid;
-            mOpenItemOid = other.mOpenItemOid;
-            mDate = new VDate(other.mDate);
-            mAmount = other.mAmount;
-            mAccountOid = other.mAccountOid;
-            mTransactionOid = other.mTransactionOid;
-            mText = other.mText;
-        }
-
-        public NLAccountOpenItemAllocation GetAllocation()
-        {
-            return NLAccountOpenItemAllocation.GetNLAccountOpenItemAllocation(mAllocationOid);
         }
 
         /// <summary>The open item whose difference the adjustment settles.</summary>
@@ -85,7 +67,6 @@ namespace NomledgerWrapper
                 return null;
             NLAccountAllocationAdjustment adjustment = new NLAccountAllocationAdjustment();
             adjustment.mObjectID = DataStore.GetString(element, "oid");
-            adjustment.mAllocationOid = allocationOid;
             adjustment.mOpenItemOid = DataStore.GetString(element, "openItem");
             adjustment.mDate = DataStore.GetDate(element, "date");
             adjustment.mAmount = DataStore.GetFixed(element, "amount").GetDecimal();

@@ -25,11 +25,6 @@ namespace NomledgerWrapper
         {
         }
 
-        public NLAccountOpenItem(NLAccountOpenItem other)
-        {
-            Assign(other);
-        }
-
         public void Assign(NLAccountOpenItem other)
         {
             mObjectID = other.mObjectID;

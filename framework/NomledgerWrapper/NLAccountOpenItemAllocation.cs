@@ -17,15 +17,6 @@ namespace NomledgerWrapper
         {
         }
 
-        public NLAccountOpenItemAllocation(NLAccountOpenItemAllocation other)
-        {
-            mObjectID = other.mObjectID;
-            mDate = new VDate(other.mDate);
-            mDebitOpenItemOid = other.mDebitOpenItemOid;
-            mCreditOpenItemOid = other.mCreditOpenItemOid;
-            mAmount = other.mAmount;
-        }
-
         public VDate GetDate()
         {
             return mDate;

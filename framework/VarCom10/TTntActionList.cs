@@ -61,13 +61,6 @@ namespace VarCom10
             Apply(item, action);
         }
 
-        public TTntAction GetAction(object item)
-        {
-            TTntAction action;
-            mBindings.TryGetValue(item, out action);
-            return action;
-        }
-
         private void ItemClick(object sender, EventArgs e)
         {
             TTntAction action;

@@ -132,11 +132,6 @@ namespace VarCom10
             mBoInterface = boInterface;
         }
 
-        public VObject GetBoInterface()
-        {
-            return mBoInterface;
-        }
-
         /// <summary>The company the document works for; the first company until one is chosen.</summary>
         public CompanyShort GetCurrentCompany()
         {

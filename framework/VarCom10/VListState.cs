@@ -106,11 +106,6 @@ namespace VarCom10
             return mBos[pos];
         }
 
-        public virtual List<TBo> GetBosList()
-        {
-            return mBos;
-        }
-
         public virtual bool IsValid()
         {
             return IsValid(mPos);

@@ -103,11 +103,6 @@ namespace VarCom10
             mNavigator = navigator;
         }
 
-        public NavigationInterface GetNavigator()
-        {
-            return mNavigator;
-        }
-
         public bool IsCurrentState()
         {
             return mDocumentController.GetCurrentState() == this;
