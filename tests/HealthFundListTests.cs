@@ -171,15 +171,22 @@ namespace Enterprise.Tests
                 HealthFundScreen.Act(mainForm, "DetailAction");
                 Assert.False(NetHelpers.FindActionByName(mainForm, "SaveAction").Enabled);
                 TVHealthFundITSGDetailFrame frame = form.VHealthFundITSGDetailFrame1;
-                frame.ShortDescriptionVEdit.Text = "Muster EK Nord";
-                Assert.True(NetHelpers.FindActionByName(mainForm, "SaveAction").Enabled);
+                ToolStripItem saveMenuItem = mainForm.MainMenu.Items.Cast<ToolStripItem>().Single(i => i.Text == "Speichern");
                 frame.PageControl1.SelectedTab = frame.TabSheet2;
                 Application.DoEvents();
-                HealthFundScreen.Act(mainForm, "SaveAction");
-                Assert.False(NetHelpers.FindActionByName(mainForm, "SaveAction").Enabled);
+                frame.HealthInsuranceVGrid.CurrentCell = frame.HealthInsuranceVGrid.Rows[4].Cells[0];
+                frame.HealthInsuranceVGrid.BeginEdit(true);
+                frame.HealthInsuranceVGrid.EditingControl.Text = "3,30";
+                frame.HealthInsuranceVGrid.EndEdit();
+                Assert.True(saveMenuItem.Enabled);
+                frame.ShortDescriptionVEdit.Text = "Muster EK Nord";
+                saveMenuItem.PerformClick();
+                Application.DoEvents();
+                Assert.False(saveMenuItem.Enabled);
                 Assert.Contains("shortDescription=\"Muster EK Nord\"", HealthFundScreen.RateListFile());
                 HealthFund saved = HealthFund.GetActiveHealthFundItsgs(new List<HealthFundFilter> { new HealthFundFilter() }, new Sortierung())[4];
                 Assert.Equal(14.6m, saved.GetHealthFundTP().GetPercentageGeneral().GetDecimal());
+                Assert.Equal(3.3m, saved.GetHealthFundTP().GetAdditionalDues().GetDecimal());
                 Assert.Equal(70m, saved.GetHealthFundTP().GetAssessments()[0].GetRefundPercentage().GetDecimal());
 
                 HealthFundScreen.Act(mainForm, "BackAction");

@@ -193,6 +193,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void AnErrorOutOfAnActionIsShownAndTheProgramGoesOn()
+        {
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (TVMainForm mainForm = TestWindow.Start())
+            {
+                TVHealthFundITSGForm form = HealthFundScreen.Open(mainForm, "DATE=32.13.2025");
+                HealthFundScreen.Click(form.EffectiveToolButton);
+                Assert.Equal(new[] { "Enterprise: Invalid date: 32.13.2025" }, boxes.Shown);
+                HealthFundScreen.Click(form.HistoryToolButton);
+                Assert.Equal(3, HealthFundScreen.Count(form.mHealthFundITSGHistoryListState));
+            }
+        }
+
+        [Fact]
         public void DetailTabsFollowFunctionAndType()
         {
             using (TVMainForm mainForm = TestWindow.Start())

@@ -79,6 +79,17 @@ namespace Enterprise.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks the item with the mouse through the window's message handling, as a user's click comes.</summary>
+        public static void Click(ToolStripItem item)
+        {
+            MethodInfo wndProc = typeof(NativeWindow).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Static);
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            IntPtr point = (IntPtr)((item.Bounds.Y + item.Height / 2) << 16 | (item.Bounds.X + item.Width / 2));
+            foreach (int message in new[] { 0x200, 0x201, 0x202 })
+                wndProc.Invoke(null, new object[] { item.Owner.Handle, Enum.ToObject(msg, message), (IntPtr)(message == 0x201 ? 1 : 0), point });
+            Application.DoEvents();
+        }
+
         /// <summary>Answers the dialog when it is shown; Shown comes only the first time a form is shown.</summary>
         public static void Answer<T>(T dialog, Action<T> answer) where T : Form
         {

@@ -101,8 +101,7 @@ namespace Enterprise.Tests
                 NominalAccountWindow.Run(form, "ReloadAction");
                 Assert.Equal("CHF", entries.CurrencyComboBox.Text);
                 Assert.Equal("800,00", entries.CurrencyBalanceNumberField.Text);
-                entries.CurrencyTypeVComboBox.SelectedIndex = 0;
-                SearchState(form).CurrencyTypeChange();
+                NominalAccountWindow.Press(entries.CurrencyTypeVComboBox, Keys.Up);
                 Assert.Equal("EUR", entries.CurrencyComboBox.Text);
                 Assert.Equal("902,00", entries.CurrencyBalanceNumberField.Text);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using VarCom10;
 using VNominalAccountInformation;
@@ -45,6 +46,13 @@ namespace Enterprise.Tests
             do
                 Application.DoEvents();
             while (form.GetDocumentController().IsStopLoadingEnabled() && DateTime.Now < end);
+        }
+
+        /// <summary>Presses the key in the control as a user does.</summary>
+        public static void Press(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
         }
 
         /// <summary>Makes the grid row whose first cell shows text the current row.</summary>

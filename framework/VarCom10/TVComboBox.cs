@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -51,6 +52,23 @@ namespace VarCom10
                 Items.Clear();
                 Items.AddRange(value.Strings.ToArray());
             }
+        }
+
+        /// <summary>A choice made with the keyboard is committed as a mouse choice is (Mono commits only the mouse's).</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            int index = SelectedIndex;
+            base.OnKeyDown(e);
+            if (SelectedIndex != index)
+                OnSelectionChangeCommitted(EventArgs.Empty);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            int index = SelectedIndex;
+            base.OnKeyPress(e);
+            if (SelectedIndex != index)
+                OnSelectionChangeCommitted(EventArgs.Empty);
         }
 
         public void Clear()
