@@ -141,10 +141,14 @@ namespace Enterprise.Tests
             {
                 TVHealthFundITSGForm form = HealthFundScreen.Open(mainForm);
                 VStateGrid grid = HealthFundScreen.Grid(form);
+                Tick(form, "IKK Nord-Muster");
+                HealthFundScreen.AnswerDate(form);
+                HealthFundScreen.AnswerMemo(form);
+                form.UebernahmeToolButton.PerformClick();
                 form.SelektionToolButton.PerformClick();
-                int bkk = HealthFundScreen.Row(grid, "BKK Beispiel");
+                string[] own = { "AOK Musterland", "BKK Beispiel", "IKK Nord-Muster", "Muster Ersatzkasse" };
                 for (int row = 0; row < 6; row++)
-                    Assert.Equal(row == bkk, grid.GetCellValueAsBool(0, row));
+                    Assert.Equal(own.Contains(grid.GetCellValueAsString(1, row)), grid.GetCellValueAsBool(0, row));
                 Assert.True(form.mHealthFundITSGListState.IsSelected());
                 Assert.True(form.VHealthFundITSGListFrame1.UpdateAction.Enabled);
             }

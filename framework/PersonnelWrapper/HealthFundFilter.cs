@@ -6,6 +6,7 @@ namespace PersonnelWrapper
     /// <summary>
     /// Which health funds a query returns. An empty text or a cleared type or function does not
     /// restrict; key, name and city match any part, company number and postal code their start.
+    /// The function rmntButDisplayed (the archived or ended funds) matches the HealthFund ones too.
     /// </summary>
     public class HealthFundFilter : VObject
     {
@@ -67,7 +68,7 @@ namespace PersonnelWrapper
             HealthFundTP values = healthFund.GetHealthFundTP();
             CompareInfo compare = CultureInfo.CurrentCulture.CompareInfo;
             return (mTypeOfHealthFund == null || values.GetTypeOfHealthFund() == mTypeOfHealthFund)
-                && (mAnswerBack == null || values.GetAnswerBack() == mAnswerBack)
+                && (mAnswerBack == null || values.GetAnswerBack() == mAnswerBack || mAnswerBack == AnswerBackEnum.rmntButDisplayed && values.GetAnswerBack() == AnswerBackEnum.HealthFund)
                 && compare.IndexOf(healthFund.GetHealthFundRoot().GetHealthFundKey(), mHealthFund, CompareOptions.IgnoreCase) >= 0
                 && values.GetStandardCompanyNumber().StartsWith(mStdCompanyNumber)
                 && compare.IndexOf(values.GetLongDescription(), mLongDescription, CompareOptions.IgnoreCase) >= 0
