@@ -71,6 +71,12 @@ namespace Enterprise.Tests
 
                 NominalAccountWindow.Run(form, frame.CollapseAllAction);
                 Assert.Equal(new[] { "1", "2", "3", "4", "9" }, NominalAccountWindow.Column(frame.Grid, 0));
+                NominalAccountWindow.SelectRow(frame.Grid, "4");
+                state.GridClickCell(1, 3);
+                Assert.Equal(new[] { "1", "2", "3", "4", "41", "6880", "9" }, NominalAccountWindow.Column(frame.Grid, 0));
+                NominalAccountWindow.SelectRow(frame.Grid, "1");
+                state.GridClickCell(1, 0);
+                Assert.Equal(new[] { "1", "11", "12", "2", "3", "4", "41", "6880", "9" }, NominalAccountWindow.Column(frame.Grid, 0));
                 NominalAccountWindow.Run(form, frame.ExpandAllAction);
                 Assert.Equal(codes, NominalAccountWindow.Column(frame.Grid, 0));
 

@@ -940,8 +940,8 @@ namespace VNominalAccountInformation
 				this.InsertBO(insertPos, item);
 				pos++;
 				// A closed subgroup is inserted but its own children are not; the inner loop skips
-				// forward to the next group at the same depth as the closed one, then steps back
-				// one place so the outer increment lands on it.
+				// the items deeper than the closed one, then steps back one place so the outer
+				// increment lands on the next item.
 				if (item.IsGroup() && !item.IsOpen())
 				{
 					int closedDepth = item.GetDepth();
@@ -953,7 +953,7 @@ namespace VNominalAccountInformation
 							break;
 						}
 						nextItem = this.mAllBos[i];
-						if (!nextItem.IsGroup() || closedDepth != nextItem.GetDepth())
+						if (nextItem.GetDepth() > closedDepth)
 						{
 							continue;
 						}
