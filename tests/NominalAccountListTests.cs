@@ -149,6 +149,7 @@ namespace Enterprise.Tests
 
                 detail.CurrencyTypeVComboBox.SelectedIndex = 0;
                 ((NominalAccountInformationDetailState)form.GetDocumentController().GetCurrentState()).CurrencyTypeChange();
+                Assert.Equal("B2026 Budget 2026", detail.BudgetComboBox.Text);
                 NominalAccountWindow.Run(form, "ReloadAction");
                 var grid = detail.VNomAccInfoPeriodBalanceRowListFrame1.Grid;
                 string[] row(int r) => Enumerable.Range(1, 7).Select(c => (string)grid.Rows[r].Cells[c].FormattedValue).ToArray();

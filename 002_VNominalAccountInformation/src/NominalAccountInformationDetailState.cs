@@ -297,6 +297,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
                 ((ComboBox)mFrame.CurrencyComboBox).Items.AddRange(((TTntStringList)mForeignCurrencyStringList).Strings.ToArray());
                 mFrame.CurrencyComboBox.SelectedIndex = 0;
             }
+            InitializeBudgetComboBox();
         }
     }
     
