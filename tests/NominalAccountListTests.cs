@@ -164,6 +164,12 @@ namespace Enterprise.Tests
                 detail.CheckBoxHideGraphics.Checked = false;
                 ((NominalAccountInformationDetailState)form.GetDocumentController().GetCurrentState()).HideGraphics(false);
                 Assert.True(detail.VNomAccInfoPeriodBalanceRowListFrame1.PanelChart.Visible);
+                var chart = detail.VNomAccInfoPeriodBalanceRowListFrame1.ActivityChart;
+                chart.Refresh();
+                HScrollBar scroll = chart.Controls.OfType<HScrollBar>().Single();
+                Assert.True(scroll.Visible);
+                Assert.Equal(12, scroll.Maximum);
+                Assert.Equal(chart.ChartMaxVisibleSeriesValues, scroll.LargeChange);
 
                 NominalAccountWindow.Run(form, "BackAction");
                 Assert.Equal(0, form.VPageControlWithoutTabs1.SelectedIndex);

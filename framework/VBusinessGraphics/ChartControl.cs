@@ -14,6 +14,7 @@ namespace VBusinessGraphics
     public class ChartControl : UserControl
     {
         private readonly List<TVBarChartSeries> mSeries = new List<TVBarChartSeries>();
+        private readonly HScrollBar mScrollBar = new HScrollBar();
 
         public string ChartTitleText { get; set; }
 
@@ -27,7 +28,7 @@ namespace VBusinessGraphics
 
         public Docking ChartLegendDockingType { get; set; } = Docking.Right;
 
-        /// <summary>The most values of a series that the chart shows; the first ones are shown.</summary>
+        /// <summary>The most values of a series that the chart shows at a time; its scroll bar reaches the others.</summary>
         public int ChartMaxVisibleSeriesValues { get; set; } = 12;
 
         public ChartControl()
@@ -35,6 +36,9 @@ namespace VBusinessGraphics
             DoubleBuffered = true;
             BackColor = Color.White;
             ResizeRedraw = true;
+            mScrollBar.Dock = DockStyle.Bottom;
+            mScrollBar.ValueChanged += (sender, e) => Invalidate();
+            Controls.Add(mScrollBar);
         }
 
         public void Clear()
@@ -53,7 +57,13 @@ namespace VBusinessGraphics
         {
             base.OnPaint(e);
             Graphics graphics = e.Graphics;
-            Rectangle area = new Rectangle(8, 8, Width - 16, Height - 16);
+            int total = mSeries.Count == 0 ? 0 : mSeries.Max(s => s.ChartValues.Length);
+            int count = Math.Min(Math.Max(ChartMaxVisibleSeriesValues, 1), total);
+            mScrollBar.Maximum = Math.Max(total - 1, 0);
+            mScrollBar.LargeChange = Math.Max(count, 1);
+            mScrollBar.Visible = total > count;
+            int first = Math.Min(mScrollBar.Value, total - count);
+            Rectangle area = new Rectangle(8, 8, Width - 16, Height - 16 - (mScrollBar.Visible ? mScrollBar.Height : 0));
             if (!string.IsNullOrEmpty(ChartTitleText))
             {
                 graphics.DrawString(ChartTitleText, Font, Brushes.Black, area.X, area.Y);
@@ -72,16 +82,13 @@ namespace VBusinessGraphics
                 area = new Rectangle(area.X, area.Y, area.Width, area.Height - Font.Height - 2);
             }
             Rectangle plot = new Rectangle(area.X + 60, area.Y, area.Width - 64, area.Height - Font.Height - 6);
-            if (plot.Width <= 0 || plot.Height <= 0 || mSeries.Count == 0)
-                return;
-            int count = Math.Min(Math.Max(ChartMaxVisibleSeriesValues, 1), mSeries.Max(s => s.ChartValues.Length));
-            if (count == 0)
+            if (plot.Width <= 0 || plot.Height <= 0 || count == 0)
                 return;
             double max = 0;
             double min = 0;
             foreach (TVBarChartSeries series in mSeries)
             {
-                foreach (KeyValuePair<string, double> value in series.ChartValues.Take(count))
+                foreach (KeyValuePair<string, double> value in series.ChartValues)
                 {
                     max = Math.Max(max, value.Value);
                     min = Math.Min(min, value.Value);
@@ -99,13 +106,13 @@ namespace VBusinessGraphics
             graphics.DrawString(max.ToString("N0"), Font, Brushes.Black, area.X, plot.Top);
             graphics.DrawString(min.ToString("N0"), Font, Brushes.Black, area.X, plot.Bottom - Font.Height);
             KeyValuePair<string, double>[] labels = mSeries.First(s => s.ChartValues.Length > 0).ChartValues;
-            for (int i = 0; i < count && i < labels.Length; i++)
-                graphics.DrawString(labels[i].Key, Font, Brushes.Black, new RectangleF(plot.Left + i * step, plot.Bottom + 2, step, Font.Height));
+            for (int i = 0; i < count && first + i < labels.Length; i++)
+                graphics.DrawString(labels[first + i].Key, Font, Brushes.Black, new RectangleF(plot.Left + i * step, plot.Bottom + 2, step, Font.Height));
             int bars = mSeries.Count(s => s.Style == TVBarChartStyle.stylBar);
             int bar = 0;
             foreach (TVBarChartSeries series in mSeries)
             {
-                int shown = Math.Min(count, series.ChartValues.Length);
+                int shown = Math.Min(count, series.ChartValues.Length - first);
                 if (series.Style == TVBarChartStyle.stylBar)
                 {
                     float width = step * 0.8f / bars;
@@ -113,8 +120,8 @@ namespace VBusinessGraphics
                     {
                         for (int i = 0; i < shown; i++)
                         {
-                            float top = Math.Min(y(series.ChartValues[i].Value), y(0));
-                            float height = Math.Abs(y(series.ChartValues[i].Value) - y(0));
+                            float top = Math.Min(y(series.ChartValues[first + i].Value), y(0));
+                            float height = Math.Abs(y(series.ChartValues[first + i].Value) - y(0));
                             graphics.FillRectangle(brush, plot.Left + i * step + step * 0.1f + bar * width, top, width, height);
                         }
                     }
@@ -124,7 +131,7 @@ namespace VBusinessGraphics
                 {
                     PointF[] points = new PointF[shown];
                     for (int i = 0; i < shown; i++)
-                        points[i] = new PointF(plot.Left + i * step + step / 2, y(series.ChartValues[i].Value));
+                        points[i] = new PointF(plot.Left + i * step + step / 2, y(series.ChartValues[first + i].Value));
                     using (Pen pen = new Pen(series.Color, series.LineSeriesLineWidth))
                         graphics.DrawLines(pen, points);
                 }
