@@ -41,6 +41,16 @@ namespace Enterprise.Tests
                 entries.DebitCreditComboBox.SelectedIndex = 2;
                 NominalAccountWindow.Run(form, "ReloadAction");
                 Assert.Equal(new[] { "GS-2601", "", "" }, NominalAccountWindow.Column(entries.Grid, 3));
+
+                entries.ReferenceNumberEdit.Text = "XYZ";
+                NominalAccountWindow.Run(form, "ReloadAction");
+                Assert.Equal(0, entries.NbOfRowsField.GetInt());
+                entries.ReferenceNumberEdit.Text = "";
+                NominalAccountWindow.Run(form, "ReloadAction");
+                NominalAccountWindow.Run(form, "BackAction");
+                NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, "1200");
+                NominalAccountWindow.Run(form, form.SearchTransactionsAction);
+                Assert.Equal(0, entries.Grid.RowCount);
             }
         }
 
@@ -145,6 +155,10 @@ namespace Enterprise.Tests
                 Assert.Equal(figure, Cell(entries.Grid, 1, 11));
                 NominalAccountWindow.Run(form, "BackAction");
                 Assert.Equal(11, form.VPageControlWithoutTabs1.SelectedIndex);
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(balances, new object[] { new DataGridViewCellEventArgs(3, 4) });
+                Application.DoEvents();
+                Assert.Equal(0, entries.Grid.RowCount);
             }
         }
 

@@ -53,6 +53,14 @@ namespace VWE.Framework.Base.Controls
             base.Refresh();
         }
 
+        /// <summary>A list emptied without a Refresh leaves no rows behind.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            if (mList != null && RowCount != mList.Count)
+                RowCount = mList.Count;
+            base.OnPaint(e);
+        }
+
         protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
         {
             if (mList != null && e.RowIndex < mList.Count && e.ColumnIndex < mPropertyNames.Length)

@@ -69,8 +69,7 @@ namespace VarCom10
                 return;
             }
             mBatch = Callback.GetNext(BatchSize);
-            if (mBatch.Count > 0)
-                PollData(mBatch.Count);
+            PollData(mBatch.Count);
             if (Callback != null && Callback.IsFinished())
                 Finished();
         }
