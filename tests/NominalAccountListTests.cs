@@ -71,6 +71,12 @@ namespace Enterprise.Tests
 
                 NominalAccountWindow.Run(form, frame.CollapseAllAction);
                 Assert.Equal(new[] { "1", "2", "3", "4", "9" }, NominalAccountWindow.Column(frame.Grid, 0));
+                NominalAccountWindow.SelectRow(frame.Grid, "4");
+                state.GridClickCell(1, 3);
+                Assert.Equal(new[] { "1", "2", "3", "4", "41", "6880", "9" }, NominalAccountWindow.Column(frame.Grid, 0));
+                NominalAccountWindow.SelectRow(frame.Grid, "1");
+                state.GridClickCell(1, 0);
+                Assert.Equal(new[] { "1", "11", "12", "2", "3", "4", "41", "6880", "9" }, NominalAccountWindow.Column(frame.Grid, 0));
                 NominalAccountWindow.Run(form, frame.ExpandAllAction);
                 Assert.Equal(codes, NominalAccountWindow.Column(frame.Grid, 0));
 
@@ -143,6 +149,7 @@ namespace Enterprise.Tests
 
                 detail.CurrencyTypeVComboBox.SelectedIndex = 0;
                 ((NominalAccountInformationDetailState)form.GetDocumentController().GetCurrentState()).CurrencyTypeChange();
+                Assert.Equal("B2026 Budget 2026", detail.BudgetComboBox.Text);
                 NominalAccountWindow.Run(form, "ReloadAction");
                 var grid = detail.VNomAccInfoPeriodBalanceRowListFrame1.Grid;
                 string[] row(int r) => Enumerable.Range(1, 7).Select(c => (string)grid.Rows[r].Cells[c].FormattedValue).ToArray();
@@ -157,6 +164,12 @@ namespace Enterprise.Tests
                 detail.CheckBoxHideGraphics.Checked = false;
                 ((NominalAccountInformationDetailState)form.GetDocumentController().GetCurrentState()).HideGraphics(false);
                 Assert.True(detail.VNomAccInfoPeriodBalanceRowListFrame1.PanelChart.Visible);
+                var chart = detail.VNomAccInfoPeriodBalanceRowListFrame1.ActivityChart;
+                chart.Refresh();
+                HScrollBar scroll = chart.Controls.OfType<HScrollBar>().Single();
+                Assert.True(scroll.Visible);
+                Assert.Equal(12, scroll.Maximum);
+                Assert.Equal(chart.ChartMaxVisibleSeriesValues, scroll.LargeChange);
 
                 NominalAccountWindow.Run(form, "BackAction");
                 Assert.Equal(0, form.VPageControlWithoutTabs1.SelectedIndex);
