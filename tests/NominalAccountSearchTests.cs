@@ -63,6 +63,9 @@ namespace Enterprise.Tests
                 var entries = form.VNomAccInfoTransactionEntryListFrame1;
                 NominalAccountWindow.Run(form, "ReloadAction");
                 int all = entries.Grid.RowCount;
+                // The load pauses after its first batch, as a slow one does, so that Stop comes while it runs.
+                Timer poll = (Timer)typeof(NomAccInfoTransactionEntryListState).BaseType.GetField("mPollTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SearchState(form));
+                entries.Grid.RowsAdded += (sender, e) => poll.Stop();
                 NetHelpers.FindActionByName(mainForm, "ReloadAction").DoExecute();
                 while (entries.Grid.RowCount == 0)
                     Application.DoEvents();
