@@ -24,6 +24,7 @@ namespace Enterprise.Tests
         [Fact]
         public void SearchTransactionsListsTheAccountsEntriesByFilter()
         {
+            using (MessageBoxes boxes = new MessageBoxes())
             using (TVMainForm mainForm = TestWindow.Start())
             {
                 var form = NominalAccountWindow.OpenSearch(mainForm, "1400");
@@ -51,6 +52,19 @@ namespace Enterprise.Tests
                 NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, "1200");
                 NominalAccountWindow.Run(form, form.SearchTransactionsAction);
                 Assert.Equal(0, entries.Grid.RowCount);
+
+                entries.DebitCreditComboBox.SelectedIndex = 0;
+                NominalAccountWindow.Run(form, "ReloadAction");
+                for (int row = 1; row < entries.Grid.RowCount; row++)
+                    NominalAccountWindow.Press(entries.Grid, Keys.Down);
+                Assert.Equal(11 + 2 - 1, entries.Grid.CurrentCell.RowIndex);
+                NominalAccountWindow.Run(form, "BackAction");
+                NominalAccountWindow.SelectRow(form.VNominalAccountInformationListFrame1.Grid, "1400");
+                NominalAccountWindow.Run(form, form.SearchTransactionsAction);
+                Assert.Equal(0, entries.Grid.RowCount);
+                NominalAccountWindow.Run(form, "ReloadAction");
+                Assert.Equal(8 + 2, entries.Grid.RowCount);
+                Assert.Empty(boxes.Shown);
             }
         }
 

@@ -53,11 +53,14 @@ namespace VWE.Framework.Base.Controls
             base.Refresh();
         }
 
-        /// <summary>A list emptied without a Refresh leaves no rows behind.</summary>
+        /// <summary>
+        /// A list emptied without a Refresh leaves no rows behind. The rows follow after the paint:
+        /// set while painting, Mono keeps its current cell and first shown row beyond the rows.
+        /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
             if (mList != null && RowCount != mList.Count)
-                RowCount = mList.Count;
+                BeginInvoke((Action)Refresh);
             base.OnPaint(e);
         }
 
