@@ -188,6 +188,12 @@ namespace Enterprise.Tests
                 Assert.Equal(14.6m, saved.GetHealthFundTP().GetPercentageGeneral().GetDecimal());
                 Assert.Equal(3.3m, saved.GetHealthFundTP().GetAdditionalDues().GetDecimal());
                 Assert.Equal(70m, saved.GetHealthFundTP().GetAssessments()[0].GetRefundPercentage().GetDecimal());
+                frame.AdditionalDuesValidFromVDateField.Text = "01.03.2026";
+                Assert.True(saveMenuItem.Enabled);
+                saveMenuItem.PerformClick();
+                Application.DoEvents();
+                saved = HealthFund.GetActiveHealthFundItsgs(new List<HealthFundFilter> { new HealthFundFilter() }, new Sortierung())[4];
+                Assert.Equal("01.03.2026", saved.GetHealthFundTP().GetAdditionalDuesValidFrom().ToString());
 
                 HealthFundScreen.Act(mainForm, "BackAction");
                 HealthFundScreen.Act(mainForm, "ReloadAction");

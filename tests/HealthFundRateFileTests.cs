@@ -83,6 +83,8 @@ namespace Enterprise.Tests
                     m.CopyToClipboardButton.PerformClick();
                     copied = Clipboard.GetText().Replace(Environment.NewLine, "\n");
                     m.OKButton.PerformClick();
+                    m.MessageVMemo.Text = "";
+                    m.CopyToClipboardButton.PerformClick();
                 });
                 form.VergleichToolButton.PerformClick();
                 Assert.StartsWith("Vergleich mit den eigenen Krankenkassen zum " + Date + "\nAOK Musterland (10000001)\n", text);
@@ -122,9 +124,15 @@ namespace Enterprise.Tests
                 TVHealthFundITSGForm form = HealthFundScreen.Open(mainForm);
                 Tick(form, "AOK Musterland", "Muster Ersatzkasse");
                 HealthFundScreen.AnswerDate(form);
-                HealthFundScreen.Answer(Controller(form).GetAskUpdateMessageForm(), d => d.OKButton.PerformClick());
+                bool wrapped = false;
+                HealthFundScreen.Answer(Controller(form).GetAskUpdateMessageForm(), d =>
+                {
+                    wrapped = d.VMemo1.GetPositionFromCharIndex(d.VMemo1.TextLength - 1).X < d.VMemo1.ClientSize.Width;
+                    d.OKButton.PerformClick();
+                });
                 Func<string> memo = HealthFundScreen.AnswerMemo(form);
                 form.AbgleichToolButton.PerformClick();
+                Assert.True(wrapped);
                 Assert.StartsWith("AOK Musterland (10000001): neue Version gültig ab " + Date + "\n  additionalDues: 2.7 -> 3.1\n", memo());
                 Assert.EndsWith("Muster Ersatzkasse (10000002): unverändert\n", memo());
                 HealthFund aok = HealthFund.GetActiveHealthFunds(new List<HealthFundFilter> { new HealthFundFilter() }, new Sortierung())[0];

@@ -15,8 +15,10 @@ namespace VHealthFundITSG
         try
         {
           mVBankSearchForm?.Dispose();
+          mHealthFundSearchForm?.Dispose();
           mAnswerBackEnumStringList?.Dispose();
           mTypeOfHealthFundEnumStringList?.Dispose();
+          mRefundSIEREnumStringList?.Dispose();
           mVPostalCodeSearchForm?.Dispose();
           mImportMessageForm?.Dispose();
           mMemoMessageForm?.Dispose();

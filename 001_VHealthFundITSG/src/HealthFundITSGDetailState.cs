@@ -179,6 +179,8 @@ namespace VHealthFundITSG
 							mDocumentController.ShowException(exception);
 						}
 					}
+					davHealthFund?.Dispose();
+					davHealthFundOpenEnded?.Dispose();
 				}
 				mFrame.U1LimitationVCheckBox.Checked = mHealthFundTP.GetU1Limitation();
 				mFrame.U1RefundSocialInsuranceERVComboBox.ItemIndex = mController.GetRefundSIEREnumStringList().GetIndex(mHealthFundTP.GetU1RefundSocialInsuranceER());
@@ -253,6 +255,7 @@ namespace VHealthFundITSG
 			mHealthFundTP.SetStandardCompanyNumber(mFrame.StandardCompanyNumberVEdit.Text);
 			mHealthFundTP.SetStandardCompanyNumberSuccessor(mFrame.StandardCompanyNumberSuccessorVEdit.Text);
 			mHealthFundTP.SetStandardCompanyNumberValidUntil(mFrame.StandardCompanyNumberValidUntilVDateField.GetVDate());
+			mHealthFundTP.SetAdditionalDuesValidFrom(mFrame.AdditionalDuesValidFromVDateField.GetVDate());
 			mAddress.SetStreet(mFrame.StreetVEdit.Text);
 			mAddress.SetPostalCode(mFrame.PostalCodeVEdit.Text);
 			mAddress.SetCity(mFrame.DomicileVEditPanel.Text);

@@ -798,6 +798,7 @@ namespace VHealthFundITSG
                 lUrl = HealthFund.GetItsgUrl();
                 lData = lWebClient.DownloadData(lUrl);
                 lMemoryStream = new MemoryStream(lData);
+                lWebClient.Dispose();
                 return lMemoryStream;
             }
             catch (WebException lException)
@@ -819,6 +820,7 @@ namespace VHealthFundITSG
                         lWebClient.Proxy.Credentials = new NetworkCredential(mController.GetProxyMessageForm().GetUserName(), mController.GetProxyMessageForm().GetPassword());
                         lData = lWebClient.DownloadData(lUrl);
                         lMemoryStream = new MemoryStream(lData);
+                        lWebClient.Dispose();
                         return lMemoryStream;
                     }
                     catch (WebException e)
@@ -830,6 +832,7 @@ namespace VHealthFundITSG
             }
             // Reaching this point always yields null after showing the message. ImportItsg treats
             // null as "abort without importing".
+            lWebClient.Dispose();
             MessageBox.Show(lCnfResponse, "Verbindungsfehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
             return null;
         }

@@ -132,7 +132,7 @@ namespace VHealthFundITSG
     "";
             this.VMemo1.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.VMemo1.UseMaxDBSize = true;
-            this.VMemo1.WordWrap = false;
+            this.VMemo1.WordWrap = true;
             // 
             // VTranslator1
             // 

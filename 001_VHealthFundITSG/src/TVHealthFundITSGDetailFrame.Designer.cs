@@ -378,6 +378,7 @@ namespace VHealthFundITSG
 			this.AdditionalDuesValidFromVDateField.RequiredColor = System.Drawing.SystemColors.ActiveCaption;
 			this.AdditionalDuesValidFromVDateField.Size = new System.Drawing.Size(65, 21);
 			this.AdditionalDuesValidFromVDateField.TabIndex = 9;
+			this.AdditionalDuesValidFromVDateField.TextChanged += new System.EventHandler(this.Change);
 			// 
 			// OidHealthFundDAVLabel
 			// 

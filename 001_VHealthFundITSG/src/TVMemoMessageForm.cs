@@ -167,9 +167,10 @@ namespace VHealthFundITSG
 		{
 			string tempVariable;
             tempVariable = this.MessageVMemo.Text;
-			// Clipboard.SetText throws on an empty string and needs an STA thread, so clicking
-			// with an empty memo raises an exception.
-			Clipboard.SetText(tempVariable);
+			// Clipboard.SetText throws on an empty string and needs an STA thread, so an empty
+			// memo copies nothing.
+			if (tempVariable.Length > 0)
+				Clipboard.SetText(tempVariable);
 		}
 
 		private void OKButtonClick(System.Object Sender, System.EventArgs e)

@@ -171,6 +171,11 @@ namespace PersonnelWrapper
             return mAdditionalDuesValidFrom;
         }
 
+        public void SetAdditionalDuesValidFrom(VDate additionalDuesValidFrom)
+        {
+            mAdditionalDuesValidFrom = new VDate(additionalDuesValidFrom);
+        }
+
         public VFixed GetPercentageGeneral()
         {
             return mPercentageGeneral;
