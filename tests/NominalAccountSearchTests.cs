@@ -135,13 +135,14 @@ namespace Enterprise.Tests
                 Assert.DoesNotContain("KON-07", NominalAccountWindow.Column(entries.Grid, 3));
                 entries.ShowConsolTransEntryCheckBox.Checked = true;
                 SearchState(form).ShowConsolTransEntryCheckBoxClicked();
-                Assert.True(Enumerable.Range(32, 5).All(c => entries.Grid.Columns[c].Visible));
+                Assert.True(Enumerable.Range(32, 4).All(c => entries.Grid.Columns[c].Visible));
                 NominalAccountWindow.Run(form, "ReloadAction");
                 int row = Array.IndexOf(NominalAccountWindow.Column(entries.Grid, 3), "KON-07");
                 Assert.Equal(new[] { "GROUP-2026", "2000" }, new[] { 32, 34 }.Select(c => Cell(entries.Grid, row, c)));
                 entries.ShowConsolTransEntryCheckBox.Checked = false;
                 SearchState(form).ShowConsolTransEntryCheckBoxClicked();
-                Assert.DoesNotContain(Enumerable.Range(32, 5), c => entries.Grid.Columns[c].Visible);
+                Assert.DoesNotContain(Enumerable.Range(32, 4), c => entries.Grid.Columns[c].Visible);
+                Assert.True(entries.Grid.Columns[36].Visible);
             }
         }
 

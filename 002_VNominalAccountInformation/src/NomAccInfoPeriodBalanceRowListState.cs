@@ -188,7 +188,9 @@ namespace VNominalAccountInformation
             mHasOpeningBalance = pBalance.HasOpeningBalance();
             mHasClosingBalance = pBalance.HasClosingBalance();
 
-            // The currency is copied, and dz disposes this copy, not the caller's instance.
+            // The currency is copied, and dz disposes this copy, not the caller's instance; the
+            // previous copy is released first.
+            mCurrency?.Dispose();
             mCurrency = new VCurrency(pCurrency);
             mFinancialYear.Assign(pFinancialYear);
 

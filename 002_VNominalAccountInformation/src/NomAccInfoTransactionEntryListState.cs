@@ -124,9 +124,9 @@ namespace VNominalAccountInformation {
 		private void ReleaseResources() {
 			mFrame.SetState(null);
 			DisposeObject(mAccountingStateHelper);
-			DisposeObject(mBalances);
-			DisposeObject(mBaseBalances);
-			DisposeObject(mForeignBalances);
+			VarCom10.NetHelpers.delVec(ref mBalances);
+			VarCom10.NetHelpers.delVec(ref mBaseBalances);
+			VarCom10.NetHelpers.delVec(ref mForeignBalances);
 			DisposeObject(mTransactionTypeStringList);
 			DisposeObject(mCreditNoteStringList);
 			DisposeObject(mAccountCodeStringList);
@@ -504,6 +504,10 @@ namespace VNominalAccountInformation {
 				// Without foreign balances now, the type stays on the base currency that
 				// UpdateBalance chose.
 				mFrame.CurrencyTypeVComboBox.SelectedIndex = mForeignCurrencyStringList == null ? 0 : currencyTypeIndex;
+				// Without any balances, the currency choice stays as UpdateBalance turned it off.
+				if (mBaseCurrencyStringList == null && mForeignCurrencyStringList == null) {
+					return;
+				}
 				mFrame.CurrencyComboBox.Items.Clear();
 				if (mFrame.CurrencyTypeVComboBox.SelectedIndex == 0) {
 					mFrame.CurrencyComboBox.Items.AddRange(mBaseCurrencyStringList.Strings.ToArray());
@@ -854,10 +858,10 @@ namespace VNominalAccountInformation {
 		}
 		
 		public void ShowConsolTransEntryCheckBoxClicked() {
-			// Columns 32 to 36 are the consolidation columns in FillData order, from
+			// Columns 32 to 35 are the consolidation columns in FillData order, from
 			// ConsolidationBaseCode to RelatedCompanyCodeFromEntry. A column 5 pixels wide or less
 			// stays hidden even when the box is checked.
-			for (int column = 32; column <= 36; column++) {
+			for (int column = 32; column <= 35; column++) {
 				mFrame.Grid.Columns[column].Visible = mFrame.ShowConsolTransEntryCheckBox.Checked && mFrame.Grid.Columns[column].Width > 5;
 			}
 		}
@@ -1003,11 +1007,11 @@ namespace VNominalAccountInformation {
 			FinancialYear year = null;
 			NomAccInfoBalance selectedBalance = null;
 			VCurrency currency = null;
-			DisposeObject(mBalances);
+			VarCom10.NetHelpers.delVec(ref mBalances);
 			mBalances = null;
-			DisposeObject(mBaseBalances);
+			VarCom10.NetHelpers.delVec(ref mBaseBalances);
 			mBaseBalances = null;
-			DisposeObject(mForeignBalances);
+			VarCom10.NetHelpers.delVec(ref mForeignBalances);
 			mForeignBalances = null;
 			try {
 				mFrame.VEnterDatePanel1.GetFinancialYear(ref year);
@@ -1098,6 +1102,7 @@ namespace VNominalAccountInformation {
 						try {
 							currency = null;
 							mFrame.CurrencyComboBox.Items.Clear();
+							mFrame.CurrencyComboBox.Enabled = true;
 							if (mForeignCurrencyStringList != null) {
 								mFrame.CurrencyTypeVComboBox.SelectedIndex = 1;
 								mFrame.CurrencyComboBox.Items.AddRange(mForeignCurrencyStringList.Strings.ToArray());

@@ -366,7 +366,11 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
         int i;
         VCurrency currency = new VCurrency();
         // Index 0 of the currency type combo is base currency, any other index is foreign; the
-        // currency combo index is read against the matching list.
+        // currency combo index is read against the matching list. Without balances there is no
+        // list, and the new, unsaved currency is returned.
+        if(mBaseCurrencyStringList == null && mForeignCurrencyStringList == null){
+            return currency;
+        }
         if(mFrame.CurrencyTypeVComboBox.SelectedIndex == 0){
             i = mFrame.CurrencyComboBox.SelectedIndex;
             currency = new VCurrency(mBaseCurrencyStringList.GetObject(ref i));
@@ -499,6 +503,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
                 }
             
                 ((ComboBox)mFrame.CurrencyComboBox).Items.Clear();
+                ((Control)mFrame.CurrencyComboBox).Enabled = true;
                 if(mForeignCurrencyStringList != null){
                     mFrame.CurrencyTypeVComboBox.SelectedIndex = 1;
                     ((ComboBox)mFrame.CurrencyComboBox).Items.AddRange(((TTntStringList)mForeignCurrencyStringList).Strings.ToArray());

@@ -488,6 +488,7 @@ namespace VNominalAccountInformation
 				NominalLedgerItemMedium groupItem = new NominalLedgerItemMedium();
 				groupItem.SetNominalLedgerItemShort(selected.GetNominalLedgerItemShort());
 				nominalLedgerItemMedium = new NominalLedgerItemMedium(groupItem);
+				groupItem.Dispose();
 			}
 		}
 
@@ -495,8 +496,9 @@ namespace VNominalAccountInformation
 		{
 			NominalLedgerItemShortWithBalance selected = null;
 			selected = this.GetSelected();
+			// A new VFixed replaces mBalance on each call; the previous one is disposed first.
+			this.mBalance?.Dispose();
 			this.mBalance = new VFixed(selected.GetBalance());
-			// A new VFixed replaces mBalance on each call, and ec disposes only the last one.
 			return this.mBalance;
 		}
 
@@ -552,6 +554,7 @@ namespace VNominalAccountInformation
 				NominalLedgerItem groupItem = new NominalLedgerItem();
 				groupItem.SetNominalLedgerItemShort(selected.GetNominalLedgerItemShort());
 				nominalLedgerItem = new NominalLedgerItem(groupItem);
+				groupItem.Dispose();
 			}
 		}
 
@@ -839,6 +842,7 @@ namespace VNominalAccountInformation
 					this.ShowSettingShortnameCheckBoxClick();
 				}
 			}
+			NetHelpers.delVec(ref settings);
 			// Runs once more after the loop so the show-balances box is enabled or disabled to
 			// match the stored filter even when no setting was found.
 			this.OnlyWithBalancesVCheckBoxClick();

@@ -15,7 +15,10 @@ namespace VNominalAccountInformation
             if (mBo == null)
                 _v.mBo = new NomledgerWrapper.NominalLedgerTransaction(NomledgerWrapper.NominalLedgerTransaction.GetTransaction(mSource.GetTransactionOid()));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
+            {
+                mBo.Dispose();
                 _v.mBo = new NomledgerWrapper.NominalLedgerTransaction(NomledgerWrapper.NominalLedgerTransaction.GetTransaction(mSource.GetTransactionOid()));
+            }
 
             NomledgerWrapper.NominalLedgerTransaction _r = this.mBo;
             return _r;

@@ -12,7 +12,10 @@ namespace VNominalAccountInformation
             if (mBo == null)
                 _v.mBo = new PersonalAccWrapper.PersonalAccountAdjustmentTransaction(PersonalAccWrapper.PersonalAccountAdjustmentTransaction.GetPersonalAccountAdjustmentTransaction(mSource.GetTransactionOid()));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
+            {
+                mBo.Dispose();
                 _v.mBo = new PersonalAccWrapper.PersonalAccountAdjustmentTransaction(PersonalAccWrapper.PersonalAccountAdjustmentTransaction.GetPersonalAccountAdjustmentTransaction(mSource.GetTransactionOid()));
+            }
             PersonalAccWrapper.PersonalAccountAdjustmentTransaction _r = mBo;
 
             return _r;

@@ -136,9 +136,9 @@ namespace VNominalAccountInformation
 			}
 			catch
 			{
-				// Calls the base Dispose directly, so this class's override is not run here, then
-				// rethrows so the caller still sees the construction failure.
-				base.Dispose(true);
+				// Disposes through this class's override, so the components go too, then rethrows
+				// so the caller still sees the construction failure.
+				Dispose(true);
 				throw;
 			}
 		}

@@ -1387,6 +1387,8 @@ using VInvoiceAllocation;
 			mChequeDepositDetailState?.Dispose();
 			mPersonalAccountAdjustmentTransactionDetailState?.Dispose();
 			mChequeDepositEntryDetailState?.Dispose();
+			mNomAccInfoPeriodBalanceRowListState?.Dispose();
+			mNominalAccountInformationDetailState?.Dispose();
 			
 			
 
