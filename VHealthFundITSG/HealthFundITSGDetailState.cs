@@ -484,39 +484,39 @@ namespace VHealthFundITSG
 		/// Enables or disables every editable control together. The key field is not included,
 		/// because FillData controls it by whether the record is new.
 		/// </summary>
-		public void FieldsEnabled(bool A_0)
+		public void FieldsEnabled(bool enabled)
 		{
-			mFrame.ValidFromVDateField.Enabled = A_0;
-			mFrame.TypeOfHealthFundITSGVComboBox.Enabled = A_0;
-			mFrame.ShortDescriptionVEdit.Enabled = A_0;
-			mFrame.CreditorIdVIbanTextBox.Enabled = A_0;
-			mFrame.StandardCompanyNumberVEdit.Enabled = A_0;
-			mFrame.StandardCompanyNumberSuccessorVEdit.Enabled = A_0;
-			mFrame.StandardCompanyNumberValidUntilVDateField.Enabled = A_0;
-			mFrame.AdditionalDuesValidFromVDateField.Enabled = A_0;
-			mFrame.LongDescriptionVMemo.Enabled = A_0;
-			mFrame.StreetVEdit.Enabled = A_0;
-			mFrame.DomicileVEditPanel.Enabled = A_0;
-			mFrame.PostalCodeVEdit.Enabled = A_0;
-			mFrame.DistrictVEdit.Enabled = A_0;
-			mFrame.HealthInsuranceVGrid.Enabled = A_0;
-			mFrame.DuesVHIVGrid.Enabled = A_0;
-			mFrame.DuesVNIVGrid.Enabled = A_0;
-			mFrame.AssessmentVGrid.Enabled = A_0;
-			mFrame.AnswerBackVComboBox.Enabled = A_0;
-			mFrame.OidHealthFundDAVVEditPanel.Enabled = A_0;
-			mFrame.U1LimitationVCheckBox.Enabled = A_0;
-			mFrame.U1RefundSocialInsuranceERVComboBox.Enabled = A_0;
-			mFrame.U1RefundPercentageFactVNumberField.Enabled = A_0;
-			mFrame.U2LimittationMotherVCheckBox.Enabled = A_0;
-			mFrame.U2LimitationProhibitionToEmployVCheckBox.Enabled = A_0;
-			mFrame.U2RefundSocialInsuranceERVComboBox.Enabled = A_0;
-			mFrame.U2RefundPercentageFactVNumberField.Enabled = A_0;
+			mFrame.ValidFromVDateField.Enabled = enabled;
+			mFrame.TypeOfHealthFundITSGVComboBox.Enabled = enabled;
+			mFrame.ShortDescriptionVEdit.Enabled = enabled;
+			mFrame.CreditorIdVIbanTextBox.Enabled = enabled;
+			mFrame.StandardCompanyNumberVEdit.Enabled = enabled;
+			mFrame.StandardCompanyNumberSuccessorVEdit.Enabled = enabled;
+			mFrame.StandardCompanyNumberValidUntilVDateField.Enabled = enabled;
+			mFrame.AdditionalDuesValidFromVDateField.Enabled = enabled;
+			mFrame.LongDescriptionVMemo.Enabled = enabled;
+			mFrame.StreetVEdit.Enabled = enabled;
+			mFrame.DomicileVEditPanel.Enabled = enabled;
+			mFrame.PostalCodeVEdit.Enabled = enabled;
+			mFrame.DistrictVEdit.Enabled = enabled;
+			mFrame.HealthInsuranceVGrid.Enabled = enabled;
+			mFrame.DuesVHIVGrid.Enabled = enabled;
+			mFrame.DuesVNIVGrid.Enabled = enabled;
+			mFrame.AssessmentVGrid.Enabled = enabled;
+			mFrame.AnswerBackVComboBox.Enabled = enabled;
+			mFrame.OidHealthFundDAVVEditPanel.Enabled = enabled;
+			mFrame.U1LimitationVCheckBox.Enabled = enabled;
+			mFrame.U1RefundSocialInsuranceERVComboBox.Enabled = enabled;
+			mFrame.U1RefundPercentageFactVNumberField.Enabled = enabled;
+			mFrame.U2LimittationMotherVCheckBox.Enabled = enabled;
+			mFrame.U2LimitationProhibitionToEmployVCheckBox.Enabled = enabled;
+			mFrame.U2RefundSocialInsuranceERVComboBox.Enabled = enabled;
+			mFrame.U2RefundPercentageFactVNumberField.Enabled = enabled;
 		}
 		
-		public void SetListType(StateType A_0)
+		public void SetListType(StateType listType)
 		{
-			mListType = A_0;
+			mListType = listType;
 		}
 		
 		/// <summary>
@@ -761,9 +761,9 @@ namespace VHealthFundITSG
 		/// lets this method also handle corrupted-state exceptions.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
