@@ -40,7 +40,7 @@ namespace VHealthFundITSG
             }
             finally
             {
-              mVDate.Dispose();
+              mValidFrom.Dispose();
             }
           }
         }

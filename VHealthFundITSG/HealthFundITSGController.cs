@@ -19,7 +19,7 @@ namespace VHealthFundITSG
     private TypeOfHealthFundEnumStringList mTypeOfHealthFundEnumStringList;
     private AnswerBackEnumStringList mAnswerBackEnumStringList;
     private RefundSIEREnumStringList mRefundSIEREnumStringList;
-    private readonly VDate mVDate;
+    private readonly VDate mValidFrom;
     private TVPostalCodeSearchForm mVPostalCodeSearchForm;
     private readonly VDate mDateForDues;
     private TVImportMessageForm mImportMessageForm;
@@ -32,7 +32,7 @@ namespace VHealthFundITSG
       : base(document)
     {
       mForm = (TVHealthFundITSGForm)document;
-      mVDate = new VDate();
+      mValidFrom = new VDate();
       mDateForDues = new VDate();
       mTypeOfHealthFundEnumStringList = new TypeOfHealthFundEnumStringList();
       mAnswerBackEnumStringList = new AnswerBackEnumStringList();
@@ -112,9 +112,9 @@ namespace VHealthFundITSG
     }
 
     /// <summary>Copies the valid-from date of the record last taken from the page.</summary>
-    public void SetmVDate(VDate date)
+    public void SetValidFrom(VDate date)
     {
-      mVDate.CopyFrom(date);
+      mValidFrom.CopyFrom(date);
     }
 
     public TVImportMessageForm GetImportMessageForm()

@@ -453,7 +453,7 @@ namespace VHealthFundITSG
 			mBo.SetHealthFundTP(mHealthFundTP);
 			mBo.SetHealthFundRoot(mHealthFundRoot);
 			VDate validFrom = new VDate(mBo.GetValidFrom());
-			mController.SetmVDate(validFrom);
+			mController.SetValidFrom(validFrom);
 		}
 		
 		public override string GetId()

@@ -194,7 +194,7 @@ namespace VHealthFundITSG
                             // A separate copy of the valid-from date is handed to the controller,
                             // so the controller does not share the grid's instance.
                             VDate vDate = new VDate(mGrid.GetCellValueAsVDate(4, mPos));
-                            this.mController.SetmVDate(vDate);
+                            this.mController.SetValidFrom(vDate);
                             vHealthFundTp.SetPercentageGeneral(mGrid.GetCellValueAsFixed(10, mPos));
                             vHealthFundTp.SetPercentageIncreased(mGrid.GetCellValueAsFixed(11, mPos));
                             vHealthFundTp.SetPercentageReduced(mGrid.GetCellValueAsFixed(12, mPos));
