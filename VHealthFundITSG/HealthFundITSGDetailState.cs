@@ -76,9 +76,7 @@ namespace VHealthFundITSG
 		private void ReleaseResources()
 		{
 			NetHelpers.delVec(ref mAssessments);
-			IDisposable disposableStringList = mStringList as IDisposable;
-			if (disposableStringList != null)
-				disposableStringList.Dispose();
+			mStringList?.Dispose();
 			mFrame.SetState(null);
 		}
 		
@@ -693,7 +691,7 @@ namespace VHealthFundITSG
 		/// </summary>
 		public void FillPostalCode()
 		{
-			((TextBox)mFrame.PostalCodeVEdit).Text = mBo.GetHealthFundTP().GetAddress().GetPostalCode();
+			mFrame.PostalCodeVEdit.Text = mBo.GetHealthFundTP().GetAddress().GetPostalCode();
 			mFrame.DomicileVEditPanel.Text = mBo.GetHealthFundTP().GetAddress().GetCity();
 		}
 		

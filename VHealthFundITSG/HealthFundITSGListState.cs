@@ -76,7 +76,7 @@ namespace VHealthFundITSG
             // disposed, so the controls no longer call into this state.
             mFrame.SetState(null);
             mGrid.SetState(null);
-            if (mStringList is IDisposable) ((IDisposable)mStringList).Dispose();
+            mStringList.Dispose();
             if (mTypeOfHealthFundEnumStringListForFilter != null) mTypeOfHealthFundEnumStringListForFilter.Dispose();
             if (mAnswerBackEnumStringListForFilter != null) mAnswerBackEnumStringListForFilter.Dispose();
         }
@@ -307,7 +307,7 @@ namespace VHealthFundITSG
         {
             // These history queries use the object id of the row currently selected in the data
             // source. A selection must therefore exist.
-            mBos = HealthFund.GetActiveEffectiveHealthFundItsgHistory(((HealthFund)mDataSource.GetSelected()).GetObjectID());
+            mBos = HealthFund.GetActiveEffectiveHealthFundItsgHistory(mDataSource.GetSelected().GetObjectID());
         }
 
         /// <summary>
@@ -315,7 +315,7 @@ namespace VHealthFundITSG
         /// </summary>
         public override void GetALLEffectiveBos()
         {
-            mBos = HealthFund.GetAllHealthFundItsgHistory(((HealthFund)mDataSource.GetSelected()).GetObjectID());
+            mBos = HealthFund.GetAllHealthFundItsgHistory(mDataSource.GetSelected().GetObjectID());
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace VHealthFundITSG
             // after the call.
             using (destinationTimePoint)
             {
-                mBos = HealthFund.GetEffectiveHealthFundItsgHistory(((HealthFund)mDataSource.GetSelected()).GetObjectID(), destinationTimePoint);
+                mBos = HealthFund.GetEffectiveHealthFundItsgHistory(mDataSource.GetSelected().GetObjectID(), destinationTimePoint);
                 mFrame.PTopPanel1.SetVDate(destinationTimePoint);
             }
         }
@@ -731,7 +731,7 @@ namespace VHealthFundITSG
             base.NextState(id);
             // Going back to the previous state discards the loaded funds, so they are fetched
             // again on return.
-            if (id == (int)StateNavigation.PREVIOUS_STATE)
+            if (id == StateNavigation.PREVIOUS_STATE)
                 ClearBos();
         }
 

@@ -54,10 +54,7 @@ namespace VHealthFundITSG
             {
                 components.Dispose();
             }
-            if (mStringList is System.IDisposable)
-            {
-                ((System.IDisposable) mStringList).Dispose();
-            }
+            mStringList?.Dispose();
         }
 
         private void InitializeComponent()

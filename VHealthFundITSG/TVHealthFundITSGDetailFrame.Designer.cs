@@ -1483,10 +1483,10 @@ namespace VHealthFundITSG
 				{
 					if (!compared)
 					{
-						((VObject)date).Dispose();
+						date.Dispose();
 					}
 				}
-				((VObject)date).Dispose();
+				date.Dispose();
 				if (!datesEqual)
 				{
 					this.mState.SetDuesVHIValues();

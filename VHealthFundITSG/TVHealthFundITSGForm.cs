@@ -103,53 +103,53 @@ namespace VHealthFundITSG
         {
             // Everything is wired up here rather than in the constructor. The controller has to
             // exist before any state, because every state gets it as a constructor argument.
-            this.mHealthFundITSGController = new HealthFundITSGController((VarCom10.TVDocument)this);
+            this.mHealthFundITSGController = new HealthFundITSGController(this);
             // The main list gets null as its parent list state. The history and effective lists
             // and all three detail states are given a list state as their third argument.
-            this.mHealthFundITSGListState = new HealthFundITSGListState((VarCom10.TVControl)this.VHealthFundITSGListFrame1, this.mHealthFundITSGController, null);
-            this.mHealthFundITSGHistoryListState = new HealthFundITSGListState((VarCom10.TVControl)this.HVHealthFundITSGListFrame, this.mHealthFundITSGController, this.mHealthFundITSGListState);
-            this.mHealthFundITSGEffectiveListState = new HealthFundITSGListState((VarCom10.TVControl)this.EVHealthFundITSGListFrame, this.mHealthFundITSGController, this.mHealthFundITSGListState);
+            this.mHealthFundITSGListState = new HealthFundITSGListState(this.VHealthFundITSGListFrame1, this.mHealthFundITSGController, null);
+            this.mHealthFundITSGHistoryListState = new HealthFundITSGListState(this.HVHealthFundITSGListFrame, this.mHealthFundITSGController, this.mHealthFundITSGListState);
+            this.mHealthFundITSGEffectiveListState = new HealthFundITSGListState(this.EVHealthFundITSGListFrame, this.mHealthFundITSGController, this.mHealthFundITSGListState);
             // All three detail states share VHealthFundITSGDetailFrame1 and page index 1. They
             // differ only in the list they navigate and their list type, so the one detail page
             // serves standard, history and effective records.
-            this.mHealthFundITSGDetailState = new HealthFundITSGDetailState((VarCom10.TVControl)this.VHealthFundITSGDetailFrame1, this.mHealthFundITSGController, this.mHealthFundITSGListState);
-            this.mHealthFundITSGHistoryDetailState = new HealthFundITSGDetailState((VarCom10.TVControl)this.VHealthFundITSGDetailFrame1, this.mHealthFundITSGController, this.mHealthFundITSGHistoryListState);
-            this.mHealthFundITSGEffectiveDetailState = new HealthFundITSGDetailState((VarCom10.TVControl)this.VHealthFundITSGDetailFrame1, this.mHealthFundITSGController, this.mHealthFundITSGEffectiveListState);
+            this.mHealthFundITSGDetailState = new HealthFundITSGDetailState(this.VHealthFundITSGDetailFrame1, this.mHealthFundITSGController, this.mHealthFundITSGListState);
+            this.mHealthFundITSGHistoryDetailState = new HealthFundITSGDetailState(this.VHealthFundITSGDetailFrame1, this.mHealthFundITSGController, this.mHealthFundITSGHistoryListState);
+            this.mHealthFundITSGEffectiveDetailState = new HealthFundITSGDetailState(this.VHealthFundITSGDetailFrame1, this.mHealthFundITSGController, this.mHealthFundITSGEffectiveListState);
             // Every state is registered with the controller. The navigation graph below links them
             // as follows: the main list goes to detail, history or effective; each history or
             // effective list goes back to the main list; and each detail state goes back to the
             // list it was opened from.
-            this.mHealthFundITSGController.AddState((VarCom10.VState)this.mHealthFundITSGHistoryListState);
-            this.mHealthFundITSGController.AddState((VarCom10.VState)this.mHealthFundITSGEffectiveListState);
-            this.mHealthFundITSGController.AddState((VarCom10.VState)this.mHealthFundITSGListState);
-            this.mHealthFundITSGController.AddState((VarCom10.VState)this.mHealthFundITSGDetailState);
-            this.mHealthFundITSGController.AddState((VarCom10.VState)this.mHealthFundITSGEffectiveDetailState);
-            this.mHealthFundITSGController.AddState((VarCom10.VState)this.mHealthFundITSGHistoryDetailState);
+            this.mHealthFundITSGController.AddState(this.mHealthFundITSGHistoryListState);
+            this.mHealthFundITSGController.AddState(this.mHealthFundITSGEffectiveListState);
+            this.mHealthFundITSGController.AddState(this.mHealthFundITSGListState);
+            this.mHealthFundITSGController.AddState(this.mHealthFundITSGDetailState);
+            this.mHealthFundITSGController.AddState(this.mHealthFundITSGEffectiveDetailState);
+            this.mHealthFundITSGController.AddState(this.mHealthFundITSGHistoryDetailState);
 
-            ((VarCom10.VState)this.mHealthFundITSGDetailState).SetNavigator((VarCom10.NavigationInterface)this.mHealthFundITSGListState);
-            ((VarCom10.VState)this.mHealthFundITSGHistoryDetailState).SetNavigator((VarCom10.NavigationInterface)this.mHealthFundITSGHistoryListState);
-            ((VarCom10.VState)this.mHealthFundITSGEffectiveDetailState).SetNavigator((VarCom10.NavigationInterface)this.mHealthFundITSGEffectiveListState);
+            this.mHealthFundITSGDetailState.SetNavigator(this.mHealthFundITSGListState);
+            this.mHealthFundITSGHistoryDetailState.SetNavigator(this.mHealthFundITSGHistoryListState);
+            this.mHealthFundITSGEffectiveDetailState.SetNavigator(this.mHealthFundITSGEffectiveListState);
 
 
-            ((VarCom10.VState)this.mHealthFundITSGListState).AddState(VarCom10.StateNavigation.NEXT_STATE, (VarCom10.VState)this.mHealthFundITSGDetailState);
-            ((VarCom10.VState)this.mHealthFundITSGListState).AddState(VarCom10.StateNavigation.HISTORY_STATE, (VarCom10.VState)this.mHealthFundITSGHistoryListState);
-            ((VarCom10.VState)this.mHealthFundITSGListState).AddState(VarCom10.StateNavigation.EFFECTIVE_STATE, (VarCom10.VState)this.mHealthFundITSGEffectiveListState);
-            ((VarCom10.VState)this.mHealthFundITSGDetailState).AddState(VarCom10.StateNavigation.PREVIOUS_STATE, (VarCom10.VState)this.mHealthFundITSGListState);
+            this.mHealthFundITSGListState.AddState(VarCom10.StateNavigation.NEXT_STATE, this.mHealthFundITSGDetailState);
+            this.mHealthFundITSGListState.AddState(VarCom10.StateNavigation.HISTORY_STATE, this.mHealthFundITSGHistoryListState);
+            this.mHealthFundITSGListState.AddState(VarCom10.StateNavigation.EFFECTIVE_STATE, this.mHealthFundITSGEffectiveListState);
+            this.mHealthFundITSGDetailState.AddState(VarCom10.StateNavigation.PREVIOUS_STATE, this.mHealthFundITSGListState);
 
-            ((VarCom10.VState)this.mHealthFundITSGHistoryListState).AddState(VarCom10.StateNavigation.NEXT_STATE, (VarCom10.VState)this.mHealthFundITSGHistoryDetailState);
-            ((VarCom10.VState)this.mHealthFundITSGHistoryListState).AddState(VarCom10.StateNavigation.PREVIOUS_STATE, (VarCom10.VState)this.mHealthFundITSGListState);
-            ((VarCom10.VState)this.mHealthFundITSGHistoryDetailState).AddState(VarCom10.StateNavigation.PREVIOUS_STATE, (VarCom10.VState)this.mHealthFundITSGHistoryListState);
+            this.mHealthFundITSGHistoryListState.AddState(VarCom10.StateNavigation.NEXT_STATE, this.mHealthFundITSGHistoryDetailState);
+            this.mHealthFundITSGHistoryListState.AddState(VarCom10.StateNavigation.PREVIOUS_STATE, this.mHealthFundITSGListState);
+            this.mHealthFundITSGHistoryDetailState.AddState(VarCom10.StateNavigation.PREVIOUS_STATE, this.mHealthFundITSGHistoryListState);
 
-            ((VarCom10.VState)this.mHealthFundITSGEffectiveListState).AddState(VarCom10.StateNavigation.NEXT_STATE, (VarCom10.VState)this.mHealthFundITSGEffectiveDetailState);
-            ((VarCom10.VState)this.mHealthFundITSGEffectiveListState).AddState(VarCom10.StateNavigation.PREVIOUS_STATE, (VarCom10.VState)this.mHealthFundITSGListState);
-            ((VarCom10.VState)this.mHealthFundITSGEffectiveDetailState).AddState(VarCom10.StateNavigation.PREVIOUS_STATE, (VarCom10.VState)this.mHealthFundITSGEffectiveListState);
+            this.mHealthFundITSGEffectiveListState.AddState(VarCom10.StateNavigation.NEXT_STATE, this.mHealthFundITSGEffectiveDetailState);
+            this.mHealthFundITSGEffectiveListState.AddState(VarCom10.StateNavigation.PREVIOUS_STATE, this.mHealthFundITSGListState);
+            this.mHealthFundITSGEffectiveDetailState.AddState(VarCom10.StateNavigation.PREVIOUS_STATE, this.mHealthFundITSGEffectiveListState);
 
-            ((VarCom10.VState)this.mHealthFundITSGListState).SetPageIndex(0);
-            ((VarCom10.VState)this.mHealthFundITSGHistoryListState).SetPageIndex(2);
-            ((VarCom10.VState)this.mHealthFundITSGEffectiveListState).SetPageIndex(3);
-            ((VarCom10.VState)this.mHealthFundITSGDetailState).SetPageIndex(1);
-            ((VarCom10.VState)this.mHealthFundITSGHistoryDetailState).SetPageIndex(1);
-            ((VarCom10.VState)this.mHealthFundITSGEffectiveDetailState).SetPageIndex(1);
+            this.mHealthFundITSGListState.SetPageIndex(0);
+            this.mHealthFundITSGHistoryListState.SetPageIndex(2);
+            this.mHealthFundITSGEffectiveListState.SetPageIndex(3);
+            this.mHealthFundITSGDetailState.SetPageIndex(1);
+            this.mHealthFundITSGHistoryDetailState.SetPageIndex(1);
+            this.mHealthFundITSGEffectiveDetailState.SetPageIndex(1);
 
             // Each detail state takes the same list type as the list it is paired with (STANDARD,
             // HISTORY, EFFECTIVE).
@@ -162,7 +162,7 @@ namespace VHealthFundITSG
 
             // This runs last so the form opens on the main list, after all states, navigators,
             // transitions and page indices are in place.
-            this.mHealthFundITSGController.SetState((VarCom10.VState)this.mHealthFundITSGListState);
+            this.mHealthFundITSGController.SetState(this.mHealthFundITSGListState);
         }
 
 
@@ -836,16 +836,16 @@ namespace VHealthFundITSG
             if (saveAction != null) actionListHost = (VarCom10.TTntActionList)saveAction.ActionList;
 
 
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.BackToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.DetailToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.NewButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.DeleteButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.PrintButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.FirstToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.UpToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.DownToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.LastToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
-            ((VarCom10.TTntActionList)actionListHost).SetAction(this.ReloadToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
+            actionListHost.SetAction(this.BackToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
+            actionListHost.SetAction(this.DetailToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
+            actionListHost.SetAction(this.NewButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
+            actionListHost.SetAction(this.DeleteButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
+            actionListHost.SetAction(this.PrintButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
+            actionListHost.SetAction(this.FirstToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
+            actionListHost.SetAction(this.UpToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
+            actionListHost.SetAction(this.DownToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
+            actionListHost.SetAction(this.LastToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
+            actionListHost.SetAction(this.ReloadToolButton, VarCom10.NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
 
         }
     }

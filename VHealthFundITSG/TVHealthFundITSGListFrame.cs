@@ -155,7 +155,7 @@ namespace VHealthFundITSG
             this.ResidenceVEdit = new VarCom10.TVEdit();
             this.Button1 = new System.Windows.Forms.Button();
             this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-            this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+            this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
             this.PTopPanel1 = new PComponents.TPTopPanel();
             this.ActionList2 = new VarCom10.TTntActionList(this.components);
             this.HistoryAction = new Burkovsky.Controls.TTntAction();

@@ -41,11 +41,7 @@ namespace VHealthFundITSG
 			{
 				components.Dispose();
 			}
-			IDisposable disposableList = mStringList as IDisposable;
-			if (disposableList != null)
-			{
-				disposableList.Dispose();
-			}
+			mStringList?.Dispose();
 		}
 
 		private void InitializeComponent()
@@ -256,7 +252,7 @@ namespace VHealthFundITSG
 					}
 					finally
 					{
-						((IDisposable)mTDateTime).Dispose();
+						mTDateTime.Dispose();
 					}
 				}
 			}

@@ -33,11 +33,7 @@ namespace VHealthFundITSG
 			{
 				components.Dispose();
 			}
-			IDisposable disposableList = mStringList as IDisposable;
-			if (disposableList != null)
-			{
-				disposableList.Dispose();
-			}
+			mStringList?.Dispose();
 		}
 
 		private void InitializeComponent()
@@ -195,7 +191,7 @@ namespace VHealthFundITSG
 					}
 					finally
 					{
-						((IDisposable)mTDateTime).Dispose();
+						mTDateTime.Dispose();
 					}
 				}
 			}

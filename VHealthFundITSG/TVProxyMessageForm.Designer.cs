@@ -85,7 +85,7 @@ namespace VHealthFundITSG
       this.UserNameVLabel.BackColor = System.Drawing.Color.Transparent;
       this.UserNameVLabel.CheckBox = null;
       this.UserNameVLabel.FocusControl = null;
-      this.UserNameVLabel.Font = new System.Drawing.Font("Tahoma", (float)8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.UserNameVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.UserNameVLabel.Location = new System.Drawing.Point(30, 20);
       this.UserNameVLabel.Margin = new System.Windows.Forms.Padding(0);
       this.UserNameVLabel.Name = "UserNameVLabel";
@@ -100,7 +100,7 @@ namespace VHealthFundITSG
       this.PasswordVLabel.BackColor = System.Drawing.Color.Transparent;
       this.PasswordVLabel.CheckBox = null;
       this.PasswordVLabel.FocusControl = null;
-      this.PasswordVLabel.Font = new System.Drawing.Font("Tahoma", (float)8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.PasswordVLabel.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.PasswordVLabel.Location = new System.Drawing.Point(237, 20);
       this.PasswordVLabel.Margin = new System.Windows.Forms.Padding(0);
       this.PasswordVLabel.Name = "PasswordVLabel";
@@ -172,14 +172,14 @@ namespace VHealthFundITSG
       /// VProxyMessageForm
       ///
       this.AcceptButton = this.OKButton;
-      this.AutoScaleDimensions = new System.Drawing.SizeF((float)8F, (float)17F);
+      this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 17F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.CancelButton = this.Cancel_Button;
       this.ClientSize = new System.Drawing.Size(444, 96);
       this.Controls.Add(this.VPanel1);
       this.Controls.Add(this.VPanel2);
       this.Controls.Add(this.VTranslator1);
-      this.Font = new System.Drawing.Font("Tahoma", (float)8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
       this.ID = "VProxyMessageForm";
       this.MaximizeBox = false;
