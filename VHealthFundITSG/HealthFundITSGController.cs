@@ -52,9 +52,7 @@ namespace VHealthFundITSG
     {
       // Always hands back a fresh, empty Sortierung; whatever the caller passed in is replaced,
       // not filled.
-      Sortierung newSortierung = null;
-      newSortierung = new Sortierung();
-      sortierung = newSortierung;
+      sortierung = new Sortierung();
     }
 
     public TVBankSearchForm GetBankSearchForm()

@@ -87,10 +87,8 @@ namespace VHealthFundITSG
 		/// </summary>
 		public override void FillData()
 		{
-			VException exception;
 			HealthFund davHealthFund, davHealthFundOpenEnded;
 			davHealthFundOpenEnded = davHealthFund = null;
-			exception = null;
 			using (Guard guard = new Guard(mController))
 			{
 				// A new record starts on the first day of its month and is the only case where the
@@ -171,9 +169,8 @@ namespace VHealthFundITSG
 							davHealthFundOpenEnded = new HealthFund(HealthFund.GetObjectFromObjectId(mOidHealthFundDAV, mBo.GetEffectiveFrom(), VDate.MAXDATE));
 							mFrame.OidHealthFundDAVVEditPanel.Text = davHealthFundOpenEnded.GetHealthFundRoot().GetHealthFundKey();
 						}
-						catch (VException caughtException)
+						catch (VException exception)
 						{
-							exception = caughtException;
 							mDocumentController.ShowException(exception);
 						}
 					}
@@ -450,15 +447,12 @@ namespace VHealthFundITSG
 			mHealthFundTP.SetAddress(mAddress);
 			mBo.SetHealthFundTP(mHealthFundTP);
 			mBo.SetHealthFundRoot(mHealthFundRoot);
-			VDate validFrom = new VDate(mBo.GetValidFrom());
-			mController.SetValidFrom(validFrom);
+			mController.SetValidFrom(new VDate(mBo.GetValidFrom()));
 		}
 		
 		public override string GetId()
 		{
-			string id;
-			id = STATE_ID;
-			return id;
+			return STATE_ID;
 		}
 		
 		/// <summary>
@@ -466,16 +460,12 @@ namespace VHealthFundITSG
 		/// </summary>
 		public override bool IsCreateable()
 		{
-			bool createable;
-			createable = false;
-			return createable;
+			return false;
 		}
 		
 		public override bool IsDeleteable()
 		{
-			bool deleteable;
-			deleteable = false;
-			return deleteable;
+			return false;
 		}
 		
 		/// <summary>
@@ -559,15 +549,13 @@ namespace VHealthFundITSG
 		/// </summary>
 		public VCellFormatter GridGetCellFormatter(int col, int row)
 		{
-			VFixedCellFormatter fixedFormatter = null;
-			fixedFormatter = new VFixedCellFormatter();
+			VFixedCellFormatter fixedFormatter = new VFixedCellFormatter();
 			if (mFrame.HealthInsuranceVGrid != null && (col == 1 || col == 2) && row == 4)
 				fixedFormatter.SetDecimalPlaces(3);
 			else
 				fixedFormatter.SetDecimalPlaces(2);
 			
-			VCellFormatter formatter = fixedFormatter;
-			return formatter;
+			return fixedFormatter;
 		}
 		
 		public void SetDuesVHIValues()

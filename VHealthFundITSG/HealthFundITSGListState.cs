@@ -193,8 +193,7 @@ namespace VHealthFundITSG
                             vHealthFund.SetValidFrom(mGrid.GetCellValueAsVDate(4, mPos));
                             // A separate copy of the valid-from date is handed to the controller,
                             // so the controller does not share the grid's instance.
-                            VDate vDate = new VDate(mGrid.GetCellValueAsVDate(4, mPos));
-                            this.mController.SetValidFrom(vDate);
+                            this.mController.SetValidFrom(new VDate(mGrid.GetCellValueAsVDate(4, mPos)));
                             vHealthFundTp.SetPercentageGeneral(mGrid.GetCellValueAsFixed(10, mPos));
                             vHealthFundTp.SetPercentageIncreased(mGrid.GetCellValueAsFixed(11, mPos));
                             vHealthFundTp.SetPercentageReduced(mGrid.GetCellValueAsFixed(12, mPos));
@@ -239,7 +238,6 @@ namespace VHealthFundITSG
         /// </summary>
         public override void DoCreate()
         {
-            VException lException = null;
             // After the base creation, the next state is entered only if this state is still the
             // current one.
             base.DoCreate();
@@ -250,8 +248,7 @@ namespace VHealthFundITSG
             }
             catch (VException e)
             {
-                lException = e;
-                CreateExceptionHandler(lException);
+                CreateExceptionHandler(e);
             }
         }
 
@@ -261,10 +258,8 @@ namespace VHealthFundITSG
         /// <returns></returns>
         public List<HealthFundFilter> GetFilter()
         {
-            HealthFundFilter vHealthFundFilter = null;
-            List<HealthFundFilter> vHealthFundFilters = null;
-            vHealthFundFilters = new List<HealthFundFilter>();
-            vHealthFundFilter = new HealthFundFilter();
+            List<HealthFundFilter> vHealthFundFilters = new List<HealthFundFilter>();
+            HealthFundFilter vHealthFundFilter = new HealthFundFilter();
             // Index 0 of the combo box means "all types", so the type filter is cleared rather
             // than set to the first entry.
             if (mFrame.TypeOfHealthFundITSGVComboBox.SelectedIndex > 0)
@@ -442,8 +437,6 @@ namespace VHealthFundITSG
         {
             VDate lDate = null;
             List<HealthFund> lHealthFunds;
-            HealthFund lHealthFund;
-            VException lException = null;
             mController.GetCreateFromItsgMessageForm().TimePointVLabel.Text = mStringList.Strings[2];
             using (lDate = new VDate())
             {
@@ -459,15 +452,13 @@ namespace VHealthFundITSG
                 using (VWaitCursor vWaitCursor = new VWaitCursor())
                 {
                     lHealthFunds = new List<HealthFund>();
-                    lHealthFund = null;
                     for (int i = 0; i < mGrid.GetRowCount(); ++i)
                     {
                         if (mGrid.GetCellValueAsBool(0, i))
                         {
                             // Grid row i is taken to correspond to mBos[i], so the grid order must
                             // stay the same as the business object list.
-                            lHealthFund = mBos[i];
-                            lHealthFunds.Add(lHealthFund);
+                            lHealthFunds.Add(mBos[i]);
                         }
                     }
 
@@ -480,8 +471,7 @@ namespace VHealthFundITSG
                     }
                     catch (VException e)
                     {
-                        lException = e;
-                        CreateExceptionHandler(lException);
+                        CreateExceptionHandler(e);
                     }
                     if (lHealthFunds is IDisposable) ((IDisposable)(lHealthFunds)).Dispose();
                 }
@@ -505,7 +495,6 @@ namespace VHealthFundITSG
         {
             MemoryStream lMemoryStream = null;
             bool lDownloadUsingClient;
-            VException lException = null;
             if (mController.GetImportMessageForm().ShowDialog() == DialogResult.OK)
             {
                 try
@@ -544,8 +533,7 @@ namespace VHealthFundITSG
                 }
                 catch (VException e)
                 {
-                    lException = e;
-                    CreateExceptionHandler(lException);
+                    CreateExceptionHandler(e);
                 }
             }
         }
@@ -557,8 +545,6 @@ namespace VHealthFundITSG
         {
             VDate lDate = null;
             List<HealthFund> lHealthFunds;
-            HealthFund lHealthFund;
-            VException lException = null;
             mController.GetCreateFromItsgMessageForm().TimePointVLabel.Text = mStringList.Strings[3];
             using (lDate = new VDate())
             {
@@ -577,13 +563,11 @@ namespace VHealthFundITSG
                     using (VWaitCursor vWaitCursor = new VWaitCursor())
                     {
                         lHealthFunds = new List<HealthFund>();
-                        lHealthFund = null;
                         for (int i = 0; i < mGrid.GetRowCount(); ++i)
                         {
                             if (mGrid.GetCellValueAsBool(0, i))
                             {
-                                lHealthFund = mBos[i];
-                                lHealthFunds.Add(lHealthFund);
+                                lHealthFunds.Add(mBos[i]);
                             }
                         }
                         try
@@ -593,8 +577,7 @@ namespace VHealthFundITSG
                         }
                         catch (VException e)
                         {
-                            lException = e;
-                            CreateExceptionHandler(lException);
+                            CreateExceptionHandler(e);
                         }
                         if (lHealthFunds is IDisposable) ((IDisposable)(lHealthFunds)).Dispose();
                     }
@@ -608,23 +591,19 @@ namespace VHealthFundITSG
         public void CreateFromItsg()
         {
             List<HealthFund> lHealthFunds;
-            HealthFund lHealthFund;
             mController.GetCreateFromItsgMessageForm().TimePointVLabel.Text = mStringList.Strings[1];
             if (mController.GetCreateFromItsgMessageForm().ShowDialog() == DialogResult.OK)
             {
                 using (VWaitCursor vWaitCursor = new VWaitCursor())
                 {
                     lHealthFunds = new List<HealthFund>();
-                    lHealthFund = null;
                     for (int i = 0; i < mGrid.GetRowCount(); ++i)
                     {
                         if (mGrid.GetCellValueAsBool(0, i))
                         {
-                            lHealthFund = mBos[i];
-                            lHealthFunds.Add(lHealthFund);
+                            lHealthFunds.Add(mBos[i]);
                         }
                     }
-                    VException lException = null;
                     try
                     {
                         // Unlike Compare and Update, the date is read straight from the dialog
@@ -634,8 +613,7 @@ namespace VHealthFundITSG
                     }
                     catch (VException e)
                     {
-                        lException = e;
-                        CreateExceptionHandler(lException);
+                        CreateExceptionHandler(e);
                     }
                     if (lHealthFunds is IDisposable) ((IDisposable)(lHealthFunds)).Dispose();
                 }
@@ -651,7 +629,6 @@ namespace VHealthFundITSG
             HealthFundFilter lHealthFundFilter;
             List<HealthFund> lHealthFunds;
             Sortierung lSortierung = default(Sortierung);
-            VException lException = null;
             using (VWaitCursor vWaitCursor = new VWaitCursor())
             {
                 lHealthFundFilters = new List<HealthFundFilter>();
@@ -693,12 +670,11 @@ namespace VHealthFundITSG
                 }
                 catch (VException e)
                 {
-                    lException = e;
                     // On failure both lists are released here as well, because the delVec calls in
                     // the try block may not have run.
                     NetHelpers.delVec(ref lHealthFundFilters);
                     NetHelpers.delVec(ref lHealthFunds);
-                    CreateExceptionHandler(lException);
+                    CreateExceptionHandler(e);
                 }
             }
         }
@@ -781,7 +757,6 @@ namespace VHealthFundITSG
             WebClient lWebClient;
             string lCnfResponse;
             string lUrl;
-            WebException lWebException = null;
             byte[] lData;
             MemoryStream lMemoryStream;
             // This sets the protocols for the whole process, not just this client, so every later
@@ -803,8 +778,7 @@ namespace VHealthFundITSG
             }
             catch (WebException lException)
             {
-                lWebException = lException;
-                lCnfResponse = lWebException.Message;
+                lCnfResponse = lException.Message;
             }
             // A proxy authentication demand is detected only by "407" appearing in the exception
             // message text. Any other failure skips the retry and goes straight to the error box.
@@ -825,8 +799,7 @@ namespace VHealthFundITSG
                     }
                     catch (WebException e)
                     {
-                        lWebException = e;
-                        lCnfResponse = lWebException.Message;
+                        lCnfResponse = e.Message;
                     }
                 }
             }

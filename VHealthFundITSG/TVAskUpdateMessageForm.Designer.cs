@@ -57,8 +57,7 @@ namespace VHealthFundITSG
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = null;
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(TVAskUpdateMessageForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TVAskUpdateMessageForm));
             this.VPanel1 = new VarCom10.TVPanel();
             this.OKButton = new System.Windows.Forms.Button();
             this.Cancel_Button = new System.Windows.Forms.Button();

@@ -59,8 +59,7 @@ namespace VHealthFundITSG
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = null;
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(TVCreateFromItsgMessageForm));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TVCreateFromItsgMessageForm));
             this.VPanel1 = new VarCom10.TVPanel();
             this.OKButton = new System.Windows.Forms.Button();
             this.Cancel_Button = new System.Windows.Forms.Button();

@@ -10,10 +10,9 @@ namespace VHealthFundITSG
 
         private void FormShow(System.Object Sender, System.EventArgs e)
         {
-            BaseWrapper.VDate ld_CurrentMonth = default;
             // Takes the date from the server rather than the local clock; a server date on the
             // 17th sets the field to the 1st of that month.
-            using (var tmpVar0 = mTDateTime.GetCurrentDateByServer()) { ld_CurrentMonth = tmpVar0; TimePointVDateField.SetDate(ld_CurrentMonth.GetFirstDayOfMonth()); }
+            using (var serverDate = mTDateTime.GetCurrentDateByServer()) { TimePointVDateField.SetDate(serverDate.GetFirstDayOfMonth()); }
             TimePointVDateField.Focus();
         }
         private void TimePointVDateFieldChange(System.Object Sender, System.EventArgs e)

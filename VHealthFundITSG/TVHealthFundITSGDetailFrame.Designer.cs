@@ -176,11 +176,7 @@ namespace VHealthFundITSG
 				{
 					if (this.components != null)
 					{
-						IDisposable disposableComponents = this.components;
-						if (disposableComponents != null)
-						{
-							disposableComponents.Dispose();
-						}
+						this.components.Dispose();
 					}
 				}
 				finally

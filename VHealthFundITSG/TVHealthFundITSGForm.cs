@@ -240,8 +240,7 @@ namespace VHealthFundITSG
         {
             // The controller field is returned as it stands, so this gives null before Initialize
             // and after the form has closed.
-            VarCom10.VDocumentController result = this.mHealthFundITSGController;
-            return result;
+            return this.mHealthFundITSGController;
         }
 
         /// <summary>

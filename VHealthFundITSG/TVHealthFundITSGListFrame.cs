@@ -104,13 +104,9 @@ namespace VHealthFundITSG
         /// </summary>
         private void InitializeComponent()
         {
-            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = null;
-            System.ComponentModel.ComponentResourceManager resources = null;
-            System.Windows.Forms.DataGridViewColumn[] Grid_tableStyleColumns=null;
-            System.Windows.Forms.ToolStripItem[] TablePopupMenu_items=null;
             components = new System.ComponentModel.Container();
-            dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(TVHealthFundITSGListFrame));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TVHealthFundITSGListFrame));
             this.Panel_Aligner = new VarCom10.TVPanel();
             this.VPanel1 = new VarCom10.TVPanel();
             this.Grid = new VarCom10.VStateGrid();
@@ -219,7 +215,7 @@ namespace VHealthFundITSG
             this.Grid.ColumnHeadersHeight = 35;
             this.Grid.ColumnHidden = ((System.Collections.Specialized.StringCollection)(resources.GetObject("Grid.ColumnHidden")));
             this.Grid.ColumnHide = ((System.Collections.Specialized.StringCollection)(resources.GetObject("Grid.ColumnHide")));
-            Grid_tableStyleColumns = new System.Windows.Forms.DataGridViewColumn[] {
+            this.Grid.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
         this.Grid_column_0,
         this.Grid_column_1,
         this.Grid_column_2,
@@ -238,8 +234,7 @@ namespace VHealthFundITSG
         this.Grid_column_15,
         this.Grid_column_16,
         this.Grid_column_17,
-        this.Grid_column_18};
-            this.Grid.Columns.AddRange(Grid_tableStyleColumns);
+        this.Grid_column_18});
             this.Grid.ContextMenuStrip = this.TablePopupMenu;
             this.Grid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Grid.EditMode = System.Windows.Forms.DataGridViewEditMode.EditOnEnter;
@@ -371,14 +366,13 @@ namespace VHealthFundITSG
             // 
             this.Grid_column_18.HeaderText = "Betriebs-Nr. Folgeorganisation";
             this.Grid_column_18.Name = "Grid_column_18";
-            TablePopupMenu_items = new System.Windows.Forms.ToolStripItem[] {
+            this.TablePopupMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
         this.AktuellwirksameWerte1,
         this.KompletteHistorie1,
         this.New1,
         this.Detail1,
         this.Delete1,
-        this.Auswahlumkehren1};
-            this.TablePopupMenu.Items.AddRange(TablePopupMenu_items);
+        this.Auswahlumkehren1});
             this.TablePopupMenu.Name = "TablePopupMenu";
             this.TablePopupMenu.Size = new System.Drawing.Size(199, 136);
             // 
@@ -965,11 +959,7 @@ namespace VHealthFundITSG
 	{
 		if (this.components != null)
 		{
-			System.IDisposable disposable = this.components;
-			if (disposable != null)
-			{
-				disposable.Dispose();
-			}
+			this.components.Dispose();
 		}
 	}
 }

@@ -31,8 +31,7 @@ namespace VHealthFundITSG
 
 		public string GetPathVEditText()
 		{
-            string Result = this.PathVEdit.Text;
-			return Result;
+			return this.PathVEdit.Text;
 		}
 
 		private void DisposeResources()

@@ -161,12 +161,11 @@ namespace VHealthFundITSG
 
 		private void CopyToClipboardButtonClick(System.Object Sender, System.EventArgs e)
 		{
-			string tempVariable;
-            tempVariable = this.MessageVMemo.Text;
+			string memoText = this.MessageVMemo.Text;
 			// Clipboard.SetText throws on an empty string and needs an STA thread, so an empty
 			// memo copies nothing.
-			if (tempVariable.Length > 0)
-				Clipboard.SetText(tempVariable);
+			if (memoText.Length > 0)
+				Clipboard.SetText(memoText);
 		}
 
 		private void OKButtonClick(System.Object Sender, System.EventArgs e)
