@@ -184,10 +184,10 @@ namespace VHealthFundITSG
                 this.SetDetail(this.mHealthFundITSGController.IsStateEnabled(VarCom10.StateNavigation.NEXT_STATE));
                 // Next and Last are enabled exactly when the current item is not the last one.
                 // Previous and First are enabled exactly when it is not the first one.
-                this.SetNext(!this.mHealthFundITSGController.IsLastItem() ? true : false);
-                this.SetPrevious(!this.mHealthFundITSGController.IsFirstItem() ? true : false);
-                this.SetLast(!this.mHealthFundITSGController.IsLastItem() ? true : false);
-                this.SetFirst(!this.mHealthFundITSGController.IsFirstItem() ? true : false);
+                this.SetNext(!this.mHealthFundITSGController.IsLastItem());
+                this.SetPrevious(!this.mHealthFundITSGController.IsFirstItem());
+                this.SetLast(!this.mHealthFundITSGController.IsLastItem());
+                this.SetFirst(!this.mHealthFundITSGController.IsFirstItem());
                 this.SetSave(this.mHealthFundITSGController.IsSaveable());
                 this.SetNew(this.mHealthFundITSGController.IsCreateable());
                 this.SetDelete(this.mHealthFundITSGController.IsDeleteable());
