@@ -473,7 +473,6 @@ namespace VHealthFundITSG
                     {
                         CreateExceptionHandler(e);
                     }
-                    if (lHealthFunds is IDisposable) ((IDisposable)(lHealthFunds)).Dispose();
                 }
             }
         }
@@ -579,7 +578,6 @@ namespace VHealthFundITSG
                         {
                             CreateExceptionHandler(e);
                         }
-                        if (lHealthFunds is IDisposable) ((IDisposable)(lHealthFunds)).Dispose();
                     }
                 }
             }
@@ -615,7 +613,6 @@ namespace VHealthFundITSG
                     {
                         CreateExceptionHandler(e);
                     }
-                    if (lHealthFunds is IDisposable) ((IDisposable)(lHealthFunds)).Dispose();
                 }
             }
         }
