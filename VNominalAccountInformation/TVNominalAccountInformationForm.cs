@@ -1418,11 +1418,10 @@ using VInvoiceAllocation;
 		}
 
 		private void SearchTransactionsActionExecute(object Sender, System.EventArgs e) {
-			VState currentState = null;
 			// Nothing happens when the search list is already shown, so a second click neither
 			// resets its filter nor points its back link at itself.
 			if (!mNomAccInfoTransactionEntryListState.IsCurrentState()) {
-				currentState = mNominalAccountInformationController.GetCurrentState();
+				VState currentState = mNominalAccountInformationController.GetCurrentState();
 				// The preset flag is cleared and the back link is replaced with the calling state,
 				// so the search starts fresh and Back returns to the list or detail it came from.
 				mNomAccInfoTransactionEntryListState.mFilterPresetSet = false;
@@ -1433,17 +1432,14 @@ using VInvoiceAllocation;
 		}
 
 		private void OpenItemActionExecute(object Sender, System.EventArgs e) {
-			VState historyState;
-			VState currentState = null;
-			historyState = null;
 			// The allocation helper and its panels are built lazily, here on first use or earlier
 			// when translations are being written. The null check inside makes repeated calls
 			// return at once.
 			CreateAllocationHelperAndFrames();
-			currentState = mNominalAccountInformationController.GetCurrentState();
+			VState currentState = mNominalAccountInformationController.GetCurrentState();
 			// The history state is re-pointed so Back from the open item list returns to the
 			// screen it was opened from, either the account list or the account detail.
-			historyState = currentState.GetState(StateNavigation.HISTORY_STATE);
+			VState historyState = currentState.GetState(StateNavigation.HISTORY_STATE);
 			if (historyState != null) {
 				historyState.RemoveState(StateNavigation.PREVIOUS_STATE);
 				historyState.AddState(StateNavigation.PREVIOUS_STATE, currentState);
@@ -1454,31 +1450,28 @@ using VInvoiceAllocation;
 			mNominalAccountInformationController.SetState(currentState.GetState(StateNavigation.HISTORY_STATE));
 		}
 		private void TVNominalAccountInformationForm_Load(object sender, EventArgs e) {
-			TTntActionList OwningActionForm = null;
-			TTntAction PrimotaFormAction = null;
-			
 			// The form assumes the first open form is the MDI main window. The shared toolbar
 			// actions are looked up there by name and bound to this form's buttons.
 			MdiParent = Application.OpenForms[0];
 			Icon = Application.OpenForms[0].Icon;
-			OwningActionForm = null;
-			PrimotaFormAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
-			if (PrimotaFormAction != null) {
-				OwningActionForm = (TTntActionList)PrimotaFormAction.ActionList;
+			TTntActionList mainActionList = null;
+			TTntAction saveAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
+			if (saveAction != null) {
+				mainActionList = (TTntActionList)saveAction.ActionList;
 			}
-			// OwningActionForm stays null when the main window has no SaveAction, and the calls
+			// mainActionList stays null when the main window has no SaveAction, and the calls
 			// that follow depend on that lookup succeeding.
-			OwningActionForm.SetAction(SaveButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "SaveAction"));
-			OwningActionForm.SetAction(BackToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "BackAction"));
-			OwningActionForm.SetAction(DetailToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "DetailAction"));
-			OwningActionForm.SetAction(NewButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "NewAction"));
-			OwningActionForm.SetAction(DeleteButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "DeleteAction"));
-			OwningActionForm.SetAction(PrintButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "PrintAction"));
-			OwningActionForm.SetAction(FirstToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "FirstAction"));
-			OwningActionForm.SetAction(UpToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "PreviousAction"));
-			OwningActionForm.SetAction(DownToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "NextAction"));
-			OwningActionForm.SetAction(LastToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "LastAction"));
-			OwningActionForm.SetAction(ReloadToolButton, NetHelpers.FindActionByName((Form)Application.OpenForms[0], "ReloadAction"));
+			mainActionList.SetAction(SaveButton, NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
+			mainActionList.SetAction(BackToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
+			mainActionList.SetAction(DetailToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
+			mainActionList.SetAction(NewButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
+			mainActionList.SetAction(DeleteButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
+			mainActionList.SetAction(PrintButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
+			mainActionList.SetAction(FirstToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
+			mainActionList.SetAction(UpToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
+			mainActionList.SetAction(DownToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
+			mainActionList.SetAction(LastToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
+			mainActionList.SetAction(ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
 		}
 
 		private void StopActionExecute(object Sender, System.EventArgs e) {
