@@ -317,7 +317,7 @@ namespace VNominalAccountInformation
 			this.AnalysisTabSheet = new System.Windows.Forms.TabPage();
 			this.AnalysisFilterPanel1 = new VFrameworkComponents.TAnalysisFilterPanel();
 			this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-			this.BaseImageListSmall = ((ForwardSoftware.Windows.Forms.SharedImageLists)(this.sharedImageList11)).NewImageList(this.components, ((VarCom10.SharedImageList1)(this.sharedImageList11.GetSharedImageLists())).BaseImageListSmall);
+			this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
 			this.NotApplicableTabSheet = new System.Windows.Forms.TabPage();
 			this.NotApplicablePanel = new VarCom10.TVPanel();
 			this.ActionList1 = new VarCom10.TTntActionList(this.components);
