@@ -183,7 +183,7 @@ namespace VNominalAccountInformation {
 								}
 							}
 							finally {
-								((IDisposable)year).Dispose();
+								year.Dispose();
 							}
 						}
 						catch (InternalException) {
@@ -215,7 +215,7 @@ namespace VNominalAccountInformation {
 									fromDate.op_Assign(documentFromDate);
 								}
 								finally {
-									((IDisposable)documentFromDate).Dispose();
+									documentFromDate.Dispose();
 								}
 								VDate documentToDate = null;
 								mFrame.VEnterDatePanel1.GetDocumentDateUntilDate(ref documentToDate);
@@ -223,7 +223,7 @@ namespace VNominalAccountInformation {
 									toDate.op_Assign(documentToDate);
 								}
 								finally {
-									((IDisposable)documentToDate).Dispose();
+									documentToDate.Dispose();
 								}
 								if (fromDate.IsEmpty() && toDate.IsEmpty()) {
 									trxFilter.ClearDocumentDate();
@@ -251,23 +251,23 @@ namespace VNominalAccountInformation {
 									trxFilter.SetReferenceNumber(referenceNumber);
 								}
 								finally {
-									((IDisposable)referenceNumber).Dispose();
+									referenceNumber.Dispose();
 								}
 								VString sequenceNumber = new VString(mFrame.SequenceNumberEdit.Text);
 								try {
 									trxFilter.SetSequenceNumber(sequenceNumber);
 								}
 								finally {
-									((IDisposable)sequenceNumber).Dispose();
+									sequenceNumber.Dispose();
 								}
 								VString journalNumber = new VString(mFrame.JournalNoEdit.Text);
 								try {
 									trxFilter.SetJournalNumber(journalNumber);
 								}
 								finally {
-									((IDisposable)journalNumber).Dispose();
+									journalNumber.Dispose();
 								}
-								entryFilter.SetDebitCredit(((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetEnum(mFrame.DebitCreditComboBox.SelectedIndex));
+								entryFilter.SetDebitCredit(mDebitCreditEnumStringList.GetEnum(mFrame.DebitCreditComboBox.SelectedIndex));
 								entryFilter.SetOidCostCenter(mFrame.CostCentreBaseField1.GetCostCentreBase().ObjectID);
 								entryFilter.SetOidCostUnit(mFrame.CostUnitShortField1.GetCostUnitShort().ObjectID);
 								entryFilter.SetShowOutsourcedData(mFrame.VEnterDatePanel1.GetShowOutsourcedDataEnum());
@@ -289,24 +289,24 @@ namespace VNominalAccountInformation {
 								filter = result;
 							}
 							finally {
-								((IDisposable)toDate).Dispose();
+								toDate.Dispose();
 							}
 						}
 						finally {
-							((IDisposable)fromDate).Dispose();
+							fromDate.Dispose();
 						}
 					}
 					finally {
-						((IDisposable)trxFilter).Dispose();
+						trxFilter.Dispose();
 					}
 				}
 				finally {
-					((IDisposable)entryFilter).Dispose();
+					entryFilter.Dispose();
 				}
 			}
 			catch {
 				if (result != null) {
-					((IDisposable)result).Dispose();
+					result.Dispose();
 				}
 				throw;
 			}
@@ -333,7 +333,7 @@ namespace VNominalAccountInformation {
 				// example, returning from a detail view does not clear the list.
 				if (mNLAccount == null || !mNLAccount.IsEqual(selected)) {
 					if (mNLAccount != null) {
-						((IDisposable)mNLAccount).Dispose();
+						mNLAccount.Dispose();
 					}
 					mNLAccount = new NominalLedgerItemShortWithBalance(selected);
 					mBos.Clear();
@@ -357,7 +357,7 @@ namespace VNominalAccountInformation {
 					tmpStr = mDocumentController.GetParameterValue(ref parameterName);
 					if (!string.IsNullOrEmpty(tmpStr)) {
 						if (mFrame.VEnterDatePanel1.GetFinancialYearStringList() != null) {
-							mFrame.VEnterDatePanel1.SetFinancialYear(((VarCom10.VObjectStringList<FinancialYear>)mFrame.VEnterDatePanel1.GetFinancialYearStringList()).GetObject(tmpStr));
+							mFrame.VEnterDatePanel1.SetFinancialYear(mFrame.VEnterDatePanel1.GetFinancialYearStringList().GetObject(tmpStr));
 						}
 						else {
 							FinancialYear emptyYear = new FinancialYear();
@@ -365,7 +365,7 @@ namespace VNominalAccountInformation {
 								mFrame.VEnterDatePanel1.SetFinancialYear(emptyYear);
 							}
 							finally {
-								((IDisposable)emptyYear).Dispose();
+								emptyYear.Dispose();
 							}
 						}
 						useDefaultPeriod = true;
@@ -394,7 +394,7 @@ namespace VNominalAccountInformation {
 										mFrame.VEnterDatePanel1.SetTransactionDateFromDate(fromDate);
 									}
 									finally {
-										((IDisposable)fromDate).Dispose();
+										fromDate.Dispose();
 									}
 									useDefaultPeriod = true;
 								}
@@ -406,7 +406,7 @@ namespace VNominalAccountInformation {
 										mFrame.VEnterDatePanel1.SetTransactionDateUntilDate(toDate);
 									}
 									finally {
-										((IDisposable)toDate).Dispose();
+										toDate.Dispose();
 									}
 									useDefaultPeriod = true;
 								}
@@ -420,10 +420,10 @@ namespace VNominalAccountInformation {
 						if (!string.IsNullOrEmpty(debit)) {
 							// Any value other than "true" selects credit.
 							if (debit == "true") {
-								mFrame.DebitCreditComboBox.SelectedIndex = ((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetIndex(DebitCreditEnum.debitcreditDebit);
+								mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(DebitCreditEnum.debitcreditDebit);
 							}
 							else {
-								mFrame.DebitCreditComboBox.SelectedIndex = ((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetIndex(DebitCreditEnum.debitcreditCredit);
+								mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(DebitCreditEnum.debitcreditCredit);
 							}
 							useDefaultPeriod = true;
 						}
@@ -521,7 +521,7 @@ namespace VNominalAccountInformation {
 				CurrencyChange();
 			}
 			finally {
-				((IDisposable)guard).Dispose();
+				guard.Dispose();
 			}
 		}
 		
@@ -547,7 +547,7 @@ namespace VNominalAccountInformation {
 					// An enum value with no text gives an empty type text instead of stopping the
 					// whole poll.
 					try {
-						transactionTypeText = ((VarCom10.VEnumStringList<TransactionTypeEnum>)mTransactionTypeStringList).GetString(mBos[num].TransactionType);
+						transactionTypeText = mTransactionTypeStringList.GetString(mBos[num].TransactionType);
 					}
 					catch (InternalException) {
 					}
@@ -570,7 +570,7 @@ namespace VNominalAccountInformation {
 					// The checkbox is read once before the loop; the consolidation text is only
 					// filled in while those columns are meant to be shown.
 					if (showConsolTransEntryCheckBoxChecked) {
-						mBos[num].ConsolidationTypeText = ((VarCom10.VEnumStringList<ConsolidationTypeEnum>)mConsolidationTypeEnumStringList).GetString(mBos[num].ConsolidationType);
+						mBos[num].ConsolidationTypeText = mConsolidationTypeEnumStringList.GetString(mBos[num].ConsolidationType);
 					}
 					i = i + 1;
 				}
@@ -591,7 +591,7 @@ namespace VNominalAccountInformation {
 				result = NomAccInfoTransactionEntry.GetTransactionEntries(filter);
 			}
 			finally {
-				((IDisposable)filter).Dispose();
+				filter.Dispose();
 			}
 			return result;
 		}
@@ -692,7 +692,7 @@ namespace VNominalAccountInformation {
 				// worked out here from the entry's enum, so the column shows text even for rows
 				// loaded while PollData left that field empty.
 				if (e.ColumnIndex == 33) {
-					e.Value = ((VarCom10.VEnumStringList<ConsolidationTypeEnum>)mConsolidationTypeEnumStringList).GetString(entry.ConsolidationType);
+					e.Value = mConsolidationTypeEnumStringList.GetString(entry.ConsolidationType);
 				}
 			}
 		}
@@ -785,7 +785,7 @@ namespace VNominalAccountInformation {
 				mFrame.VEnterDatePanel1.SetFinancialYear(year);
 			}
 			finally {
-				((IDisposable)year).Dispose();
+				year.Dispose();
 			}
 			FinancialPeriod period = null;
 			preset.GetFinancialPeriod(ref period);
@@ -798,11 +798,11 @@ namespace VNominalAccountInformation {
 				else {
 					mFrame.VEnterDatePanel1.SetFinancialPeriod(period);
 				}
-				mFrame.DebitCreditComboBox.SelectedIndex = ((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetIndex(preset.GetDebitCredit());
+				mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(preset.GetDebitCredit());
 				mOpeningAndClosingEntriesFilter = preset.GetOpeningAndClosingEntriesFilter();
 			}
 			finally {
-				((IDisposable)period).Dispose();
+				period.Dispose();
 			}
 		}
 		
@@ -841,7 +841,7 @@ namespace VNominalAccountInformation {
 						mOpenItem.Assign(emptyOpenItem);
 					}
 					finally {
-						((IDisposable)emptyOpenItem).Dispose();
+						emptyOpenItem.Dispose();
 					}
 					mDocumentController.ShowException(ex);
 				}
@@ -1029,7 +1029,7 @@ namespace VNominalAccountInformation {
 									untilDate.op_Assign(defaultDate);
 								}
 								finally {
-									((IDisposable)defaultDate).Dispose();
+									defaultDate.Dispose();
 								}
 							}
 							NomledgerHelpers.VAccountingStateHelper accountingStateHelper2 = new NomledgerHelpers.VAccountingStateHelper(mAccountingStateHelper.GetCompanyShort());
@@ -1043,11 +1043,11 @@ namespace VNominalAccountInformation {
 								}
 							}
 							finally {
-								((IDisposable)accountingStateHelper2).Dispose();
+								accountingStateHelper2.Dispose();
 							}
 						}
 						finally {
-							((IDisposable)untilDate).Dispose();
+							untilDate.Dispose();
 						}
 					}
 					VDate date = null;
@@ -1056,14 +1056,14 @@ namespace VNominalAccountInformation {
 						mBalances = NomAccInfoBalance.GetNomAccInfoBalances(year, mDataSource.GetSelected().GetNominalLedgerItemShort(), "", date.ToIdl());
 					}
 					finally {
-						((IDisposable)date).Dispose();
+						date.Dispose();
 					}
 					if (mBaseCurrencyStringList != null) {
-						((IDisposable)mBaseCurrencyStringList).Dispose();
+						mBaseCurrencyStringList.Dispose();
 					}
 					mBaseCurrencyStringList = null;
 					if (mForeignCurrencyStringList != null) {
-						((IDisposable)mForeignCurrencyStringList).Dispose();
+						mForeignCurrencyStringList.Dispose();
 					}
 					mForeignCurrencyStringList = null;
 					// The base and foreign balance lists stay in the same order as the combo box
@@ -1121,7 +1121,7 @@ namespace VNominalAccountInformation {
 								int baseIndex = mFrame.CurrencyComboBox.SelectedIndex;
 								currency = mBaseCurrencyStringList.GetObject(ref baseIndex);
 							}
-							mFrame.CurrencyBalanceNumberField.DecimalPlaces = (int)currency.DecimalPlaces;
+							mFrame.CurrencyBalanceNumberField.DecimalPlaces = currency.DecimalPlaces;
 							if (selectedBalance.HasBalance()) {
 								mFrame.CurrencyBalanceNumberField.SetFixed(selectedBalance.GetBalance());
 							}
@@ -1130,7 +1130,7 @@ namespace VNominalAccountInformation {
 							}
 						}
 						finally {
-							((IDisposable)selectedBalance).Dispose();
+							selectedBalance.Dispose();
 						}
 					}
 					else {
@@ -1145,7 +1145,7 @@ namespace VNominalAccountInformation {
 					}
 				}
 				finally {
-					((IDisposable)year).Dispose();
+					year.Dispose();
 				}
 			}
 			catch (VException ex) {
@@ -1175,7 +1175,7 @@ namespace VNominalAccountInformation {
 						currencyIndex = mFrame.CurrencyComboBox.SelectedIndex;
 						currency = mForeignCurrencyStringList.GetObject(ref currencyIndex);
 					}
-					mFrame.CurrencyBalanceNumberField.DecimalPlaces = (int)currency.DecimalPlaces;
+					mFrame.CurrencyBalanceNumberField.DecimalPlaces = currency.DecimalPlaces;
 					if (selectedBalance.HasBalance()) {
 						mFrame.CurrencyBalanceNumberField.SetFixed(selectedBalance.GetBalance());
 					}
@@ -1184,7 +1184,7 @@ namespace VNominalAccountInformation {
 					}
 				}
 				finally {
-					((IDisposable)selectedBalance).Dispose();
+					selectedBalance.Dispose();
 				}
 			}
 		}
