@@ -150,8 +150,7 @@ namespace VNominalAccountInformation {
 		}
 		
 		public override TVTranslator GetTranslator() {
-			TVTranslator result = mFrame.VTranslator1;
-			return result;
+			return mFrame.VTranslator1;
 		}
 		
 		/// <summary>
@@ -459,17 +458,15 @@ namespace VNominalAccountInformation {
 		}
 		
 		public override string GetId() {
-			string result = STATE_ID;
-			return result;
+			return STATE_ID;
 		}
 		
 		public override void UpdateActions() {
-			TVNominalAccountInformationForm form = null;
 			mFrame.DetailAction.Enabled = IsValid();
 			bool archiveEnabled = LicenseAndISWInfo.GetLicenseAndISWInfo().IsLicensed("ARFA02") && IsValid() && !IsNew() && (IsCashTransaction() || IsInvoicePayableTransaction() || IsInvoiceReceivableTransaction() || IsNominalLedgerTransaction());
 			mFrame.CallArchiveAction.Enabled = archiveEnabled;
 			mFrame.ActionCallNativeArchive.Enabled = mFrame.CallArchiveAction.Enabled;
-			form = mDocumentController.GetVDocument() as TVNominalAccountInformationForm;
+			TVNominalAccountInformationForm form = mDocumentController.GetVDocument() as TVNominalAccountInformationForm;
 			if (form != null) {
 				mFrame.ShowAllocatedOpenItemsAction.Visible = form.IsOpenItemEnabled();
 			}
@@ -480,13 +477,11 @@ namespace VNominalAccountInformation {
 		}
 		
 		public override bool IsCompanySelectable() {
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool IsCreateable() {
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		public override void Reload() {
@@ -741,8 +736,7 @@ namespace VNominalAccountInformation {
 		}
 		
 		public string GetTransactionOid() {
-			string result = GetSelected().OidTransaction;
-			return result;
+			return GetSelected().OidTransaction;
 		}
 		
 		/// <summary>
@@ -849,8 +843,7 @@ namespace VNominalAccountInformation {
 		}
 		
 		public NLAccountOpenItem GetOpenItem() {
-			NLAccountOpenItem result = mOpenItem;
-			return result;
+			return mOpenItem;
 		}
 		
 		public void SetOriginalPageControl1Height() {
@@ -964,38 +957,31 @@ namespace VNominalAccountInformation {
 		}
 		
 		private bool IsNominalLedgerTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeNominalAccount;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeNominalAccount;
 		}
 		
 		private bool IsCashTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCash;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCash;
 		}
 		
 		private bool IsCashTransfer() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCashTransfer;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCashTransfer;
 		}
 		
 		private bool IsChequeDepositTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeChequeDepositBooked;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeChequeDepositBooked;
 		}
 		
 		private bool IsInvoicePayableTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice;
 		}
 		
 		private bool IsInvoiceReceivableTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice;
 		}
 		
 		private bool IsPersonalAccountAdjustmentTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdjustment;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdjustment;
 		}
 		
 		/// <summary>
@@ -1100,7 +1086,6 @@ namespace VNominalAccountInformation {
 						}
 						selectedBalance = new NomAccInfoBalance();
 						try {
-							currency = null;
 							mFrame.CurrencyComboBox.Items.Clear();
 							mFrame.CurrencyComboBox.Enabled = true;
 							if (mForeignCurrencyStringList != null) {
@@ -1163,7 +1148,6 @@ namespace VNominalAccountInformation {
 			if (mFrame.CurrencyComboBox.SelectedIndex > -1) {
 				selectedBalance = new NomAccInfoBalance();
 				try {
-					currency = null;
 					int currencyIndex;
 					if (mFrame.CurrencyTypeVComboBox.SelectedIndex == 0) {
 						selectedBalance.Assign(mBaseBalances[mFrame.CurrencyComboBox.SelectedIndex]);
