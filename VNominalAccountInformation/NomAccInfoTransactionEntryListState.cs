@@ -318,7 +318,7 @@ namespace VNominalAccountInformation {
 		/// do not apply again on the next call.
 		/// </summary>
 		public override void Initialize() {
-			bool useDefaultPeriod = false;
+			bool parameterApplied = false;
 			string tmpStr = null;
 			string periodCode = null;
 			string fromDateStr = null;
@@ -351,7 +351,7 @@ namespace VNominalAccountInformation {
 					tmpStr = tmpStr + ("      ") + (mFrame.CodeEdit.Text);
 					tmpStr = tmpStr + ("      ") + (mFrame.ShortNameEdit.Text);
 					mGrid.AdditionalExcelInfo = tmpStr;
-					useDefaultPeriod = false;
+					parameterApplied = false;
 					parameterName = "FINANCIALYEAR";
 					tmpStr = mDocumentController.GetParameterValue(ref parameterName);
 					if (!string.IsNullOrEmpty(tmpStr)) {
@@ -367,7 +367,7 @@ namespace VNominalAccountInformation {
 								emptyYear.Dispose();
 							}
 						}
-						useDefaultPeriod = true;
+						parameterApplied = true;
 					}
 					// While a preset is active, the preset has already set the period and dates,
 					// so the call parameters are skipped. They are then not cleared either.
@@ -379,7 +379,7 @@ namespace VNominalAccountInformation {
 						}
 						else {
 							mFrame.VEnterDatePanel1.SetFinancialPeriodCode(periodCode);
-							useDefaultPeriod = true;
+							parameterApplied = true;
 						}
 						try {
 							// The FROMDATE and TODATE parameters are read only when no period code
@@ -395,7 +395,7 @@ namespace VNominalAccountInformation {
 									finally {
 										fromDate.Dispose();
 									}
-									useDefaultPeriod = true;
+									parameterApplied = true;
 								}
 								parameterName = "TODATE";
 								toDateStr = mDocumentController.GetParameterValue(ref parameterName);
@@ -407,7 +407,7 @@ namespace VNominalAccountInformation {
 									finally {
 										toDate.Dispose();
 									}
-									useDefaultPeriod = true;
+									parameterApplied = true;
 								}
 							}
 						}
@@ -424,13 +424,13 @@ namespace VNominalAccountInformation {
 							else {
 								mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(DebitCreditEnum.debitcreditCredit);
 							}
-							useDefaultPeriod = true;
+							parameterApplied = true;
 						}
 						mDocumentController.ClearParameter();
 						// Data is loaded right away only if at least one parameter set up a
 						// filter; otherwise the list starts empty and no query over the whole
 						// account is run.
-						if (useDefaultPeriod) {
+						if (parameterApplied) {
 							Reload();
 						}
 						else {
@@ -537,35 +537,35 @@ namespace VNominalAccountInformation {
 				// Base.PollData appends count new entries after prevCount, so only the new rows
 				// are post-processed; rows from earlier polls are not touched again.
 				while (i < count) {
-					int num = i + prevCount;
+					int index = i + prevCount;
 					transactionTypeText = "";
 					// An enum value with no text gives an empty type text instead of stopping the
 					// whole poll.
 					try {
-						transactionTypeText = mTransactionTypeStringList.GetString(mBos[num].TransactionType);
+						transactionTypeText = mTransactionTypeStringList.GetString(mBos[index].TransactionType);
 					}
 					catch (InternalException) {
 					}
 					// Credit notes come back with the invoice or advice type; they get their own
 					// text, taken from the credit-note string list (0 for invoices, 1 for
 					// advices).
-					if (mBos[num].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice && mBos[num].IsCreditNote) {
+					if (mBos[index].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice && mBos[index].IsCreditNote) {
 						transactionTypeText = mCreditNoteStringList.Strings[0];
 					}
-					else if (mBos[num].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice && mBos[num].IsCreditNote) {
+					else if (mBos[index].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice && mBos[index].IsCreditNote) {
 						transactionTypeText = mCreditNoteStringList.Strings[1];
 					}
-					mBos[num].TransactionTypeText = transactionTypeText;
+					mBos[index].TransactionTypeText = transactionTypeText;
 					// The sentinel "DIVERSE" in both fields marks an entry with several contra
 					// accounts; it is replaced by translated text.
-					if (mBos[num].AttachedAccount == "DIVERSE" && mBos[num].AttachedAccountDescription == "DIVERSE") {
-						mBos[num].AttachedAccount = mAccountCodeStringList.Strings[0];
-						mBos[num].AttachedAccountDescription = mAccountCodeStringList.Strings[0];
+					if (mBos[index].AttachedAccount == "DIVERSE" && mBos[index].AttachedAccountDescription == "DIVERSE") {
+						mBos[index].AttachedAccount = mAccountCodeStringList.Strings[0];
+						mBos[index].AttachedAccountDescription = mAccountCodeStringList.Strings[0];
 					}
 					// The checkbox is read once before the loop; the consolidation text is only
 					// filled in while those columns are meant to be shown.
 					if (showConsolTransEntryCheckBoxChecked) {
-						mBos[num].ConsolidationTypeText = mConsolidationTypeEnumStringList.GetString(mBos[num].ConsolidationType);
+						mBos[index].ConsolidationTypeText = mConsolidationTypeEnumStringList.GetString(mBos[index].ConsolidationType);
 					}
 					i = i + 1;
 				}
@@ -1018,18 +1018,18 @@ namespace VNominalAccountInformation {
 									defaultDate.Dispose();
 								}
 							}
-							NomledgerHelpers.VAccountingStateHelper accountingStateHelper2 = new NomledgerHelpers.VAccountingStateHelper(mAccountingStateHelper.GetCompanyShort());
+							NomledgerHelpers.VAccountingStateHelper untilDateHelper = new NomledgerHelpers.VAccountingStateHelper(mAccountingStateHelper.GetCompanyShort());
 							try {
-								accountingStateHelper2.SetDate(untilDate);
+								untilDateHelper.SetDate(untilDate);
 								try {
-									year.Assign(accountingStateHelper2.GetFinancialYear());
+									year.Assign(untilDateHelper.GetFinancialYear());
 								}
 								catch (VException) {
-									year.Assign(accountingStateHelper2.GetLastFinancialYear());
+									year.Assign(untilDateHelper.GetLastFinancialYear());
 								}
 							}
 							finally {
-								accountingStateHelper2.Dispose();
+								untilDateHelper.Dispose();
 							}
 						}
 						finally {
