@@ -150,8 +150,7 @@ namespace VNominalAccountInformation {
 		}
 		
 		public override TVTranslator GetTranslator() {
-			TVTranslator result = mFrame.VTranslator1;
-			return result;
+			return mFrame.VTranslator1;
 		}
 		
 		/// <summary>
@@ -183,7 +182,7 @@ namespace VNominalAccountInformation {
 								}
 							}
 							finally {
-								((IDisposable)year).Dispose();
+								year.Dispose();
 							}
 						}
 						catch (InternalException) {
@@ -215,7 +214,7 @@ namespace VNominalAccountInformation {
 									fromDate.op_Assign(documentFromDate);
 								}
 								finally {
-									((IDisposable)documentFromDate).Dispose();
+									documentFromDate.Dispose();
 								}
 								VDate documentToDate = null;
 								mFrame.VEnterDatePanel1.GetDocumentDateUntilDate(ref documentToDate);
@@ -223,7 +222,7 @@ namespace VNominalAccountInformation {
 									toDate.op_Assign(documentToDate);
 								}
 								finally {
-									((IDisposable)documentToDate).Dispose();
+									documentToDate.Dispose();
 								}
 								if (fromDate.IsEmpty() && toDate.IsEmpty()) {
 									trxFilter.ClearDocumentDate();
@@ -251,23 +250,23 @@ namespace VNominalAccountInformation {
 									trxFilter.SetReferenceNumber(referenceNumber);
 								}
 								finally {
-									((IDisposable)referenceNumber).Dispose();
+									referenceNumber.Dispose();
 								}
 								VString sequenceNumber = new VString(mFrame.SequenceNumberEdit.Text);
 								try {
 									trxFilter.SetSequenceNumber(sequenceNumber);
 								}
 								finally {
-									((IDisposable)sequenceNumber).Dispose();
+									sequenceNumber.Dispose();
 								}
 								VString journalNumber = new VString(mFrame.JournalNoEdit.Text);
 								try {
 									trxFilter.SetJournalNumber(journalNumber);
 								}
 								finally {
-									((IDisposable)journalNumber).Dispose();
+									journalNumber.Dispose();
 								}
-								entryFilter.SetDebitCredit(((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetEnum(mFrame.DebitCreditComboBox.SelectedIndex));
+								entryFilter.SetDebitCredit(mDebitCreditEnumStringList.GetEnum(mFrame.DebitCreditComboBox.SelectedIndex));
 								entryFilter.SetOidCostCenter(mFrame.CostCentreBaseField1.GetCostCentreBase().ObjectID);
 								entryFilter.SetOidCostUnit(mFrame.CostUnitShortField1.GetCostUnitShort().ObjectID);
 								entryFilter.SetShowOutsourcedData(mFrame.VEnterDatePanel1.GetShowOutsourcedDataEnum());
@@ -289,24 +288,24 @@ namespace VNominalAccountInformation {
 								filter = result;
 							}
 							finally {
-								((IDisposable)toDate).Dispose();
+								toDate.Dispose();
 							}
 						}
 						finally {
-							((IDisposable)fromDate).Dispose();
+							fromDate.Dispose();
 						}
 					}
 					finally {
-						((IDisposable)trxFilter).Dispose();
+						trxFilter.Dispose();
 					}
 				}
 				finally {
-					((IDisposable)entryFilter).Dispose();
+					entryFilter.Dispose();
 				}
 			}
 			catch {
 				if (result != null) {
-					((IDisposable)result).Dispose();
+					result.Dispose();
 				}
 				throw;
 			}
@@ -319,7 +318,7 @@ namespace VNominalAccountInformation {
 		/// do not apply again on the next call.
 		/// </summary>
 		public override void Initialize() {
-			bool useDefaultPeriod = false;
+			bool parameterApplied = false;
 			string tmpStr = null;
 			string periodCode = null;
 			string fromDateStr = null;
@@ -333,7 +332,7 @@ namespace VNominalAccountInformation {
 				// example, returning from a detail view does not clear the list.
 				if (mNLAccount == null || !mNLAccount.IsEqual(selected)) {
 					if (mNLAccount != null) {
-						((IDisposable)mNLAccount).Dispose();
+						mNLAccount.Dispose();
 					}
 					mNLAccount = new NominalLedgerItemShortWithBalance(selected);
 					mBos.Clear();
@@ -352,12 +351,12 @@ namespace VNominalAccountInformation {
 					tmpStr = tmpStr + ("      ") + (mFrame.CodeEdit.Text);
 					tmpStr = tmpStr + ("      ") + (mFrame.ShortNameEdit.Text);
 					mGrid.AdditionalExcelInfo = tmpStr;
-					useDefaultPeriod = false;
+					parameterApplied = false;
 					parameterName = "FINANCIALYEAR";
 					tmpStr = mDocumentController.GetParameterValue(ref parameterName);
 					if (!string.IsNullOrEmpty(tmpStr)) {
 						if (mFrame.VEnterDatePanel1.GetFinancialYearStringList() != null) {
-							mFrame.VEnterDatePanel1.SetFinancialYear(((VarCom10.VObjectStringList<FinancialYear>)mFrame.VEnterDatePanel1.GetFinancialYearStringList()).GetObject(tmpStr));
+							mFrame.VEnterDatePanel1.SetFinancialYear(mFrame.VEnterDatePanel1.GetFinancialYearStringList().GetObject(tmpStr));
 						}
 						else {
 							FinancialYear emptyYear = new FinancialYear();
@@ -365,10 +364,10 @@ namespace VNominalAccountInformation {
 								mFrame.VEnterDatePanel1.SetFinancialYear(emptyYear);
 							}
 							finally {
-								((IDisposable)emptyYear).Dispose();
+								emptyYear.Dispose();
 							}
 						}
-						useDefaultPeriod = true;
+						parameterApplied = true;
 					}
 					// While a preset is active, the preset has already set the period and dates,
 					// so the call parameters are skipped. They are then not cleared either.
@@ -380,7 +379,7 @@ namespace VNominalAccountInformation {
 						}
 						else {
 							mFrame.VEnterDatePanel1.SetFinancialPeriodCode(periodCode);
-							useDefaultPeriod = true;
+							parameterApplied = true;
 						}
 						try {
 							// The FROMDATE and TODATE parameters are read only when no period code
@@ -394,9 +393,9 @@ namespace VNominalAccountInformation {
 										mFrame.VEnterDatePanel1.SetTransactionDateFromDate(fromDate);
 									}
 									finally {
-										((IDisposable)fromDate).Dispose();
+										fromDate.Dispose();
 									}
-									useDefaultPeriod = true;
+									parameterApplied = true;
 								}
 								parameterName = "TODATE";
 								toDateStr = mDocumentController.GetParameterValue(ref parameterName);
@@ -406,9 +405,9 @@ namespace VNominalAccountInformation {
 										mFrame.VEnterDatePanel1.SetTransactionDateUntilDate(toDate);
 									}
 									finally {
-										((IDisposable)toDate).Dispose();
+										toDate.Dispose();
 									}
-									useDefaultPeriod = true;
+									parameterApplied = true;
 								}
 							}
 						}
@@ -420,18 +419,18 @@ namespace VNominalAccountInformation {
 						if (!string.IsNullOrEmpty(debit)) {
 							// Any value other than "true" selects credit.
 							if (debit == "true") {
-								mFrame.DebitCreditComboBox.SelectedIndex = ((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetIndex(DebitCreditEnum.debitcreditDebit);
+								mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(DebitCreditEnum.debitcreditDebit);
 							}
 							else {
-								mFrame.DebitCreditComboBox.SelectedIndex = ((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetIndex(DebitCreditEnum.debitcreditCredit);
+								mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(DebitCreditEnum.debitcreditCredit);
 							}
-							useDefaultPeriod = true;
+							parameterApplied = true;
 						}
 						mDocumentController.ClearParameter();
 						// Data is loaded right away only if at least one parameter set up a
 						// filter; otherwise the list starts empty and no query over the whole
 						// account is run.
-						if (useDefaultPeriod) {
+						if (parameterApplied) {
 							Reload();
 						}
 						else {
@@ -459,17 +458,15 @@ namespace VNominalAccountInformation {
 		}
 		
 		public override string GetId() {
-			string result = STATE_ID;
-			return result;
+			return STATE_ID;
 		}
 		
 		public override void UpdateActions() {
-			TVNominalAccountInformationForm form = null;
 			mFrame.DetailAction.Enabled = IsValid();
 			bool archiveEnabled = LicenseAndISWInfo.GetLicenseAndISWInfo().IsLicensed("ARFA02") && IsValid() && !IsNew() && (IsCashTransaction() || IsInvoicePayableTransaction() || IsInvoiceReceivableTransaction() || IsNominalLedgerTransaction());
 			mFrame.CallArchiveAction.Enabled = archiveEnabled;
 			mFrame.ActionCallNativeArchive.Enabled = mFrame.CallArchiveAction.Enabled;
-			form = mDocumentController.GetVDocument() as TVNominalAccountInformationForm;
+			TVNominalAccountInformationForm form = mDocumentController.GetVDocument() as TVNominalAccountInformationForm;
 			if (form != null) {
 				mFrame.ShowAllocatedOpenItemsAction.Visible = form.IsOpenItemEnabled();
 			}
@@ -480,13 +477,11 @@ namespace VNominalAccountInformation {
 		}
 		
 		public override bool IsCompanySelectable() {
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		public override bool IsCreateable() {
-			bool result = false;
-			return result;
+			return false;
 		}
 		
 		public override void Reload() {
@@ -521,7 +516,7 @@ namespace VNominalAccountInformation {
 				CurrencyChange();
 			}
 			finally {
-				((IDisposable)guard).Dispose();
+				guard.Dispose();
 			}
 		}
 		
@@ -542,35 +537,35 @@ namespace VNominalAccountInformation {
 				// Base.PollData appends count new entries after prevCount, so only the new rows
 				// are post-processed; rows from earlier polls are not touched again.
 				while (i < count) {
-					int num = i + prevCount;
+					int index = i + prevCount;
 					transactionTypeText = "";
 					// An enum value with no text gives an empty type text instead of stopping the
 					// whole poll.
 					try {
-						transactionTypeText = ((VarCom10.VEnumStringList<TransactionTypeEnum>)mTransactionTypeStringList).GetString(mBos[num].TransactionType);
+						transactionTypeText = mTransactionTypeStringList.GetString(mBos[index].TransactionType);
 					}
 					catch (InternalException) {
 					}
 					// Credit notes come back with the invoice or advice type; they get their own
 					// text, taken from the credit-note string list (0 for invoices, 1 for
 					// advices).
-					if (mBos[num].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice && mBos[num].IsCreditNote) {
+					if (mBos[index].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice && mBos[index].IsCreditNote) {
 						transactionTypeText = mCreditNoteStringList.Strings[0];
 					}
-					else if (mBos[num].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice && mBos[num].IsCreditNote) {
+					else if (mBos[index].TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice && mBos[index].IsCreditNote) {
 						transactionTypeText = mCreditNoteStringList.Strings[1];
 					}
-					mBos[num].TransactionTypeText = transactionTypeText;
+					mBos[index].TransactionTypeText = transactionTypeText;
 					// The sentinel "DIVERSE" in both fields marks an entry with several contra
 					// accounts; it is replaced by translated text.
-					if (mBos[num].AttachedAccount == "DIVERSE" && mBos[num].AttachedAccountDescription == "DIVERSE") {
-						mBos[num].AttachedAccount = mAccountCodeStringList.Strings[0];
-						mBos[num].AttachedAccountDescription = mAccountCodeStringList.Strings[0];
+					if (mBos[index].AttachedAccount == "DIVERSE" && mBos[index].AttachedAccountDescription == "DIVERSE") {
+						mBos[index].AttachedAccount = mAccountCodeStringList.Strings[0];
+						mBos[index].AttachedAccountDescription = mAccountCodeStringList.Strings[0];
 					}
 					// The checkbox is read once before the loop; the consolidation text is only
 					// filled in while those columns are meant to be shown.
 					if (showConsolTransEntryCheckBoxChecked) {
-						mBos[num].ConsolidationTypeText = ((VarCom10.VEnumStringList<ConsolidationTypeEnum>)mConsolidationTypeEnumStringList).GetString(mBos[num].ConsolidationType);
+						mBos[index].ConsolidationTypeText = mConsolidationTypeEnumStringList.GetString(mBos[index].ConsolidationType);
 					}
 					i = i + 1;
 				}
@@ -591,7 +586,7 @@ namespace VNominalAccountInformation {
 				result = NomAccInfoTransactionEntry.GetTransactionEntries(filter);
 			}
 			finally {
-				((IDisposable)filter).Dispose();
+				filter.Dispose();
 			}
 			return result;
 		}
@@ -692,7 +687,7 @@ namespace VNominalAccountInformation {
 				// worked out here from the entry's enum, so the column shows text even for rows
 				// loaded while PollData left that field empty.
 				if (e.ColumnIndex == 33) {
-					e.Value = ((VarCom10.VEnumStringList<ConsolidationTypeEnum>)mConsolidationTypeEnumStringList).GetString(entry.ConsolidationType);
+					e.Value = mConsolidationTypeEnumStringList.GetString(entry.ConsolidationType);
 				}
 			}
 		}
@@ -741,8 +736,7 @@ namespace VNominalAccountInformation {
 		}
 		
 		public string GetTransactionOid() {
-			string result = GetSelected().OidTransaction;
-			return result;
+			return GetSelected().OidTransaction;
 		}
 		
 		/// <summary>
@@ -785,7 +779,7 @@ namespace VNominalAccountInformation {
 				mFrame.VEnterDatePanel1.SetFinancialYear(year);
 			}
 			finally {
-				((IDisposable)year).Dispose();
+				year.Dispose();
 			}
 			FinancialPeriod period = null;
 			preset.GetFinancialPeriod(ref period);
@@ -798,11 +792,11 @@ namespace VNominalAccountInformation {
 				else {
 					mFrame.VEnterDatePanel1.SetFinancialPeriod(period);
 				}
-				mFrame.DebitCreditComboBox.SelectedIndex = ((VarCom10.VEnumStringList<DebitCreditEnum>)mDebitCreditEnumStringList).GetIndex(preset.GetDebitCredit());
+				mFrame.DebitCreditComboBox.SelectedIndex = mDebitCreditEnumStringList.GetIndex(preset.GetDebitCredit());
 				mOpeningAndClosingEntriesFilter = preset.GetOpeningAndClosingEntriesFilter();
 			}
 			finally {
-				((IDisposable)period).Dispose();
+				period.Dispose();
 			}
 		}
 		
@@ -841,7 +835,7 @@ namespace VNominalAccountInformation {
 						mOpenItem.Assign(emptyOpenItem);
 					}
 					finally {
-						((IDisposable)emptyOpenItem).Dispose();
+						emptyOpenItem.Dispose();
 					}
 					mDocumentController.ShowException(ex);
 				}
@@ -849,8 +843,7 @@ namespace VNominalAccountInformation {
 		}
 		
 		public NLAccountOpenItem GetOpenItem() {
-			NLAccountOpenItem result = mOpenItem;
-			return result;
+			return mOpenItem;
 		}
 		
 		public void SetOriginalPageControl1Height() {
@@ -964,38 +957,31 @@ namespace VNominalAccountInformation {
 		}
 		
 		private bool IsNominalLedgerTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeNominalAccount;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeNominalAccount;
 		}
 		
 		private bool IsCashTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCash;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCash;
 		}
 		
 		private bool IsCashTransfer() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCashTransfer;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeCashTransfer;
 		}
 		
 		private bool IsChequeDepositTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypeChequeDepositBooked;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypeChequeDepositBooked;
 		}
 		
 		private bool IsInvoicePayableTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdvice;
 		}
 		
 		private bool IsInvoiceReceivableTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountInvoice;
 		}
 		
 		private bool IsPersonalAccountAdjustmentTransaction() {
-			bool result = GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdjustment;
-			return result;
+			return GetSelected().TransactionType == TransactionTypeEnum.transactiontypePersonalAccountAdjustment;
 		}
 		
 		/// <summary>
@@ -1029,25 +1015,25 @@ namespace VNominalAccountInformation {
 									untilDate.op_Assign(defaultDate);
 								}
 								finally {
-									((IDisposable)defaultDate).Dispose();
+									defaultDate.Dispose();
 								}
 							}
-							NomledgerHelpers.VAccountingStateHelper accountingStateHelper2 = new NomledgerHelpers.VAccountingStateHelper(mAccountingStateHelper.GetCompanyShort());
+							NomledgerHelpers.VAccountingStateHelper untilDateHelper = new NomledgerHelpers.VAccountingStateHelper(mAccountingStateHelper.GetCompanyShort());
 							try {
-								accountingStateHelper2.SetDate(untilDate);
+								untilDateHelper.SetDate(untilDate);
 								try {
-									year.Assign(accountingStateHelper2.GetFinancialYear());
+									year.Assign(untilDateHelper.GetFinancialYear());
 								}
 								catch (VException) {
-									year.Assign(accountingStateHelper2.GetLastFinancialYear());
+									year.Assign(untilDateHelper.GetLastFinancialYear());
 								}
 							}
 							finally {
-								((IDisposable)accountingStateHelper2).Dispose();
+								untilDateHelper.Dispose();
 							}
 						}
 						finally {
-							((IDisposable)untilDate).Dispose();
+							untilDate.Dispose();
 						}
 					}
 					VDate date = null;
@@ -1056,14 +1042,14 @@ namespace VNominalAccountInformation {
 						mBalances = NomAccInfoBalance.GetNomAccInfoBalances(year, mDataSource.GetSelected().GetNominalLedgerItemShort(), "", date.ToIdl());
 					}
 					finally {
-						((IDisposable)date).Dispose();
+						date.Dispose();
 					}
 					if (mBaseCurrencyStringList != null) {
-						((IDisposable)mBaseCurrencyStringList).Dispose();
+						mBaseCurrencyStringList.Dispose();
 					}
 					mBaseCurrencyStringList = null;
 					if (mForeignCurrencyStringList != null) {
-						((IDisposable)mForeignCurrencyStringList).Dispose();
+						mForeignCurrencyStringList.Dispose();
 					}
 					mForeignCurrencyStringList = null;
 					// The base and foreign balance lists stay in the same order as the combo box
@@ -1100,7 +1086,6 @@ namespace VNominalAccountInformation {
 						}
 						selectedBalance = new NomAccInfoBalance();
 						try {
-							currency = null;
 							mFrame.CurrencyComboBox.Items.Clear();
 							mFrame.CurrencyComboBox.Enabled = true;
 							if (mForeignCurrencyStringList != null) {
@@ -1121,7 +1106,7 @@ namespace VNominalAccountInformation {
 								int baseIndex = mFrame.CurrencyComboBox.SelectedIndex;
 								currency = mBaseCurrencyStringList.GetObject(ref baseIndex);
 							}
-							mFrame.CurrencyBalanceNumberField.DecimalPlaces = (int)currency.DecimalPlaces;
+							mFrame.CurrencyBalanceNumberField.DecimalPlaces = currency.DecimalPlaces;
 							if (selectedBalance.HasBalance()) {
 								mFrame.CurrencyBalanceNumberField.SetFixed(selectedBalance.GetBalance());
 							}
@@ -1130,7 +1115,7 @@ namespace VNominalAccountInformation {
 							}
 						}
 						finally {
-							((IDisposable)selectedBalance).Dispose();
+							selectedBalance.Dispose();
 						}
 					}
 					else {
@@ -1145,7 +1130,7 @@ namespace VNominalAccountInformation {
 					}
 				}
 				finally {
-					((IDisposable)year).Dispose();
+					year.Dispose();
 				}
 			}
 			catch (VException ex) {
@@ -1163,7 +1148,6 @@ namespace VNominalAccountInformation {
 			if (mFrame.CurrencyComboBox.SelectedIndex > -1) {
 				selectedBalance = new NomAccInfoBalance();
 				try {
-					currency = null;
 					int currencyIndex;
 					if (mFrame.CurrencyTypeVComboBox.SelectedIndex == 0) {
 						selectedBalance.Assign(mBaseBalances[mFrame.CurrencyComboBox.SelectedIndex]);
@@ -1175,7 +1159,7 @@ namespace VNominalAccountInformation {
 						currencyIndex = mFrame.CurrencyComboBox.SelectedIndex;
 						currency = mForeignCurrencyStringList.GetObject(ref currencyIndex);
 					}
-					mFrame.CurrencyBalanceNumberField.DecimalPlaces = (int)currency.DecimalPlaces;
+					mFrame.CurrencyBalanceNumberField.DecimalPlaces = currency.DecimalPlaces;
 					if (selectedBalance.HasBalance()) {
 						mFrame.CurrencyBalanceNumberField.SetFixed(selectedBalance.GetBalance());
 					}
@@ -1184,7 +1168,7 @@ namespace VNominalAccountInformation {
 					}
 				}
 				finally {
-					((IDisposable)selectedBalance).Dispose();
+					selectedBalance.Dispose();
 				}
 			}
 		}
