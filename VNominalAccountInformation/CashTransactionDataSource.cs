@@ -11,20 +11,17 @@ namespace VNominalAccountInformation
 
         public override CashbookWrapper.CashTransaction GetSelected()
         {
-            var   _v = this;
             if (mBo == null)
-                _v.mBo = new CashbookWrapper.CashTransaction(CashbookWrapper.CashTransaction.GetCashTransaction(mSource.GetTransactionOid(), ""));
+                mBo = new CashbookWrapper.CashTransaction(CashbookWrapper.CashTransaction.GetCashTransaction(mSource.GetTransactionOid(), ""));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
-                _v.mBo.op_Assign(CashbookWrapper.CashTransaction.GetCashTransaction(mSource.GetTransactionOid(), ""));
+                mBo.op_Assign(CashbookWrapper.CashTransaction.GetCashTransaction(mSource.GetTransactionOid(), ""));
 
-            CashbookWrapper.CashTransaction _r = this.mBo;
-            return _r;
+            return mBo;
         }
 
         public override bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return  _r;
+            return mSource.IsValid();
         }
 
     }	// End of class CashTransactionDataSource 

@@ -11,20 +11,17 @@ namespace VNominalAccountInformation
 
         public override CashbookWrapper.CashTransfer GetSelected()
         {
-            var   _v = this;
             if (mBo == null)
-                _v.mBo = new CashbookWrapper.CashTransfer(CashbookWrapper.CashTransfer.GetCashTransfer(mSource.GetTransactionOid()));
+                mBo = new CashbookWrapper.CashTransfer(CashbookWrapper.CashTransfer.GetCashTransfer(mSource.GetTransactionOid()));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
-                _v.mBo.op_Assign(CashbookWrapper.CashTransfer.GetCashTransfer(mSource.GetTransactionOid()));
+                mBo.op_Assign(CashbookWrapper.CashTransfer.GetCashTransfer(mSource.GetTransactionOid()));
 
-            CashbookWrapper.CashTransfer _r = this.mBo;
-            return _r;
+            return mBo;
         }
 
         public override bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return  _r;
+            return mSource.IsValid();
         }
 
     }	// End of class CashTransferDataSource 

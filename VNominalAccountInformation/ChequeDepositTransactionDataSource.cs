@@ -11,20 +11,17 @@ namespace VNominalAccountInformation
 
         public override CashbookWrapper.ChequeDepositTransaction GetSelected()
         {
-            var   _v = this;
             if (mBo == null)
-                _v.mBo = new CashbookWrapper.ChequeDepositTransaction(CashbookWrapper.ChequeDepositTransaction.GetChequeDepositTransaction(mSource.GetTransactionOid()));
+                mBo = new CashbookWrapper.ChequeDepositTransaction(CashbookWrapper.ChequeDepositTransaction.GetChequeDepositTransaction(mSource.GetTransactionOid()));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
-                _v.mBo.op_Assign(CashbookWrapper.ChequeDepositTransaction.GetChequeDepositTransaction(mSource.GetTransactionOid()));
+                mBo.op_Assign(CashbookWrapper.ChequeDepositTransaction.GetChequeDepositTransaction(mSource.GetTransactionOid()));
 
-            CashbookWrapper.ChequeDepositTransaction _r = this.mBo;
-            return _r;
+            return mBo;
         }
 
         public override bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return  _r;
+            return mSource.IsValid();
         }
 
     }	// End of class ChequeDepositTransactionDataSource 

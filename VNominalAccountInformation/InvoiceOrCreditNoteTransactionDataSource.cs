@@ -11,20 +11,17 @@ namespace VNominalAccountInformation
 
 		public override PersonalAccWrapper.InvoiceOrCreditNoteTransaction GetSelected()
 		{
-			var   _v = this;
 			if (mBo == null)
-				_v.mBo = new PersonalAccWrapper.InvoiceOrCreditNoteTransaction(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(mSource.GetTransactionOid()));
+				mBo = new PersonalAccWrapper.InvoiceOrCreditNoteTransaction(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(mSource.GetTransactionOid()));
 			else if (mSource.GetTransactionOid() != mBo.GetObjectID())
-				_v.mBo.op_Assign(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(mSource.GetTransactionOid()));
+				mBo.op_Assign(PersonalAccWrapper.InvoiceOrCreditNoteTransaction.GetInvoiceOrCreditNoteTransaction(mSource.GetTransactionOid()));
 
-			PersonalAccWrapper.InvoiceOrCreditNoteTransaction _r = this.mBo;
-			return _r;
+			return mBo;
 		}
 
 		public override bool IsValid()
 		{
-			bool _r = this.mSource.IsValid();
-			return  _r;
+			return mSource.IsValid();
 		}
 
 	}	// End of class InvoiceOrCreditNoteTransactionDataSource 

@@ -21,14 +21,12 @@ namespace VNominalAccountInformation
 
         public virtual VarCom10.EmptyData GetSelectedData()
         {
-            VarCom10.EmptyData moemted = null;
-            return moemted;
+            return null;
         }
 
         public virtual bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return _r;
+            return mSource.IsValid();
         }
 
         public virtual void SetSelectedBo(NomledgerWrapper.NLAccountOpenItem value)

@@ -53,14 +53,12 @@ namespace VNominalAccountInformation
 
         public virtual NomledgerComponents.SumTotals GetSelectedData()
         {
-            NomledgerComponents.SumTotals sts = null;
-            return sts;
+            return null;
         }
 
         public virtual bool IsValid()
         {
-            bool valid = mSource.IsValid();
-            return valid;
+            return mSource.IsValid();
         }
 
         public virtual void SetSelectedBo(TBo value)
@@ -71,9 +69,9 @@ namespace VNominalAccountInformation
         #endregion //DataSource overrides
 
         #region IDisposable Members
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 _Dispose();
 
         }

@@ -15,38 +15,34 @@ namespace VNominalAccountInformation
         /// <returns>The data associated with the selected object.</returns>
         public virtual Nomledger.NominalLedgerData GetSelectedData()
         {
-            Nomledger.NominalLedgerData sts = mSource.GetNominalLedgerData();
-
-
-            return sts;
+            return mSource.GetNominalLedgerData();
         }
 
         public virtual NomledgerWrapper.NominalLedgerItem GetSelected()
         {
-            NomledgerWrapper.NominalLedgerItem _r = default;
-            mSource.GetNominalLedgerItem(ref _r);
+            NomledgerWrapper.NominalLedgerItem item = default;
+            mSource.GetNominalLedgerItem(ref item);
             bool created = false;
             NomledgerWrapper.NominalLedgerItem result;
             try
             {
-                result = new NomledgerWrapper.NominalLedgerItem(_r);
+                result = new NomledgerWrapper.NominalLedgerItem(item);
                 created = true;
             }
             finally
             {
                 if (!created)
                 {
-                    _r.Dispose();
+                    item.Dispose();
                 }
             }
-            _r.Dispose();
+            item.Dispose();
             return result;
         }
 
         public virtual bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return _r;
+            return mSource.IsValid();
         }
 
         public virtual void SetSelectedBo(NomledgerWrapper.NominalLedgerItem value)

@@ -8,19 +8,18 @@ namespace VNominalAccountInformation
     {
         public virtual VFixed GetSelectedData()
         {
-            VFixed sts = mSource.GetBalance();
-            return sts;
+            return mSource.GetBalance();
         }
 
         public virtual NomledgerWrapper.NominalLedgerItemMedium GetSelected()
         {
-            NomledgerWrapper.NominalLedgerItemMedium _r = null;
+            NomledgerWrapper.NominalLedgerItemMedium result = null;
             NomledgerWrapper.NominalLedgerItemMedium item = default;
             mSource.GetNominalLedgerItemMedium(ref item);
             bool created = false;
             try
             {
-                _r = new NomledgerWrapper.NominalLedgerItemMedium(item);
+                result = new NomledgerWrapper.NominalLedgerItemMedium(item);
                 created = true;
             }
             finally
@@ -29,13 +28,12 @@ namespace VNominalAccountInformation
                     item.Dispose();
             }
             item.Dispose();
-            return _r;
+            return result;
         }
 
         public virtual bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return _r;
+            return mSource.IsValid();
         }
 
         public virtual void SetSelectedBo(NomledgerWrapper.NominalLedgerItemMedium value)

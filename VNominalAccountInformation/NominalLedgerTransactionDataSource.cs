@@ -11,23 +11,20 @@ namespace VNominalAccountInformation
 
         public override NomledgerWrapper.NominalLedgerTransaction GetSelected()
         {
-            var   _v = this;
             if (mBo == null)
-                _v.mBo = new NomledgerWrapper.NominalLedgerTransaction(NomledgerWrapper.NominalLedgerTransaction.GetTransaction(mSource.GetTransactionOid()));
+                mBo = new NomledgerWrapper.NominalLedgerTransaction(NomledgerWrapper.NominalLedgerTransaction.GetTransaction(mSource.GetTransactionOid()));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
             {
                 mBo.Dispose();
-                _v.mBo = new NomledgerWrapper.NominalLedgerTransaction(NomledgerWrapper.NominalLedgerTransaction.GetTransaction(mSource.GetTransactionOid()));
+                mBo = new NomledgerWrapper.NominalLedgerTransaction(NomledgerWrapper.NominalLedgerTransaction.GetTransaction(mSource.GetTransactionOid()));
             }
 
-            NomledgerWrapper.NominalLedgerTransaction _r = this.mBo;
-            return _r;
+            return mBo;
         }
 
         public override bool IsValid()
         {
-            bool _r = this.mSource.IsValid();
-            return  _r;
+            return mSource.IsValid();
         }
 
     }	// End of class NominalLedgerTransactionDataSource 

@@ -5,20 +5,17 @@ namespace VNominalAccountInformation
 {
     public class PersonalAccountAdjustmentTransactionDataSource : VarCom10.DataSource<PersonalAccWrapper.PersonalAccountAdjustmentTransaction, VarCom10.EmptyData>, System.IDisposable
     {
-        public virtual VarCom10.EmptyData GetSelectedData() { VarCom10.EmptyData sts = null;  return sts; }
+        public virtual VarCom10.EmptyData GetSelectedData() { return null; }
         public virtual PersonalAccWrapper.PersonalAccountAdjustmentTransaction GetSelected()
         {
-            var _v = this;
             if (mBo == null)
-                _v.mBo = new PersonalAccWrapper.PersonalAccountAdjustmentTransaction(PersonalAccWrapper.PersonalAccountAdjustmentTransaction.GetPersonalAccountAdjustmentTransaction(mSource.GetTransactionOid()));
+                mBo = new PersonalAccWrapper.PersonalAccountAdjustmentTransaction(PersonalAccWrapper.PersonalAccountAdjustmentTransaction.GetPersonalAccountAdjustmentTransaction(mSource.GetTransactionOid()));
             else if (mSource.GetTransactionOid() != mBo.GetObjectID())
             {
                 mBo.Dispose();
-                _v.mBo = new PersonalAccWrapper.PersonalAccountAdjustmentTransaction(PersonalAccWrapper.PersonalAccountAdjustmentTransaction.GetPersonalAccountAdjustmentTransaction(mSource.GetTransactionOid()));
+                mBo = new PersonalAccWrapper.PersonalAccountAdjustmentTransaction(PersonalAccWrapper.PersonalAccountAdjustmentTransaction.GetPersonalAccountAdjustmentTransaction(mSource.GetTransactionOid()));
             }
-            PersonalAccWrapper.PersonalAccountAdjustmentTransaction _r = mBo;
-
-            return _r;
+            return mBo;
         }
 
         #region Constructors
@@ -36,14 +33,13 @@ namespace VNominalAccountInformation
 
         private void _Dispose()
         {
-            if (mBo is IDisposable)
-                mBo.Dispose();
+            mBo?.Dispose();
         }
 
 
 
 
-        public virtual bool IsValid() { bool _r = this.mSource.IsValid(); return _r; }
+        public virtual bool IsValid() { return mSource.IsValid(); }
 
         public virtual void SetSelectedBo(PersonalAccWrapper.PersonalAccountAdjustmentTransaction value) {; }
 
@@ -56,9 +52,9 @@ namespace VNominalAccountInformation
         }
 
         #region IDisposable Members
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
-            if (A_0)
+            if (disposing)
                 _Dispose();
 
         }
