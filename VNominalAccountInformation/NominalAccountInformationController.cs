@@ -72,14 +72,12 @@ namespace VNominalAccountInformation
 		public override bool IsCompanySelectionEnabled()
 		{
 			// Company selection is always enabled on this screen.
-			bool retval = true;
-			return retval;
+			return true;
 		}
 		
 		public bool HasCurrentFinancialYearChanged()
 		{
-			bool retval = mHasCurrentFinancialYearChanged;
-			return retval;
+			return mHasCurrentFinancialYearChanged;
 		}
 		
 		public void SetCurrentFinancialYearChanged(bool hasCurrentFinancialYearChanged)
@@ -89,8 +87,7 @@ namespace VNominalAccountInformation
 		
 		public NomledgerWrapper.FinancialYear GetCurrentFinancialYear()
 		{
-			NomledgerWrapper.FinancialYear retval = mCurrentFinancialYear;
-			return retval;
+			return mCurrentFinancialYear;
 		}
 		
 		public void SetCurrentFinancialYear(NomledgerWrapper.FinancialYear currentFinancialYear)
