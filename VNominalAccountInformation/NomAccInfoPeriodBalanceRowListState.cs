@@ -35,7 +35,7 @@ namespace VNominalAccountInformation
             mFinancialYear = new FinancialYear();
         }
 
-        private void dz()
+        private void ReleaseResources()
         {
             // Detaches the frame from this state first, so it stops calling back while the owned
             // objects are released.
@@ -43,15 +43,14 @@ namespace VNominalAccountInformation
 
             if (!(mFinancialYear == null)) mFinancialYear.Dispose();
 
-            if (!(mCurrency as IDisposable == null)) (mCurrency as IDisposable).Dispose();
+            mCurrency?.Dispose();
 
             NetHelpers.delVec(ref mBalances);
         }
 
         public override TVTranslator GetTranslator()
         {
-            TVTranslator result = mFrame.ListTranslator;
-            return result;
+            return mFrame.ListTranslator;
         }
 
         public override void Initialize()
@@ -159,15 +158,13 @@ namespace VNominalAccountInformation
 
         public override string GetId()
         {
-            string result = STATE_ID;
-            return result;
+            return STATE_ID;
         }
 
         public override List<NomAccInfoPeriodBalanceRow> GetBos()
         {
             // Callers get a copy of the list, so changing it leaves mBalances unaltered.
-            List<NomAccInfoPeriodBalanceRow> result = BaseWrapper.BaseFunctions.copyVectorOfPointers(mBalances);
-            return result;
+            return BaseWrapper.BaseFunctions.copyVectorOfPointers(mBalances);
         }
 
         public override void UpdateActions()
@@ -188,8 +185,8 @@ namespace VNominalAccountInformation
             mHasOpeningBalance = pBalance.HasOpeningBalance();
             mHasClosingBalance = pBalance.HasClosingBalance();
 
-            // The currency is copied, and dz disposes this copy, not the caller's instance; the
-            // previous copy is released first.
+            // The currency is copied, and ReleaseResources disposes this copy, not the caller's
+            // instance; the previous copy is released first.
             mCurrency?.Dispose();
             mCurrency = new VCurrency(pCurrency);
             mFinancialYear.Assign(pFinancialYear);
@@ -237,8 +234,7 @@ namespace VNominalAccountInformation
                         }
                         catch (BaseWrapper.VException e)
                         {
-                            BaseWrapper.VException bVxcp = e;
-                            mDocumentController.ShowException(bVxcp);
+                            mDocumentController.ShowException(e);
                         }
                     }
                     break;
@@ -352,8 +348,7 @@ namespace VNominalAccountInformation
 
                         // The preset built above is disposed when the using block ends, so the
                         // caller gets a copy it owns and must dispose.
-                        FilterPreset result = new FilterPreset(newFilterPreset);
-                        pFilterPreset = result;
+                        pFilterPreset = new FilterPreset(newFilterPreset);
                     }
                 }
             }
@@ -379,8 +374,7 @@ namespace VNominalAccountInformation
 
         public override VCellFormatter GridGetCellFormatter(int col, int row)
         {
-            VFixedCellFormatter formatter = null;
-            formatter = new VFixedCellFormatter();
+            VFixedCellFormatter formatter = new VFixedCellFormatter();
             // The currency's decimal places, clamped at zero.
             int decimalPlaces = mCurrency.DecimalPlaces;
             if (decimalPlaces < 0) decimalPlaces = 0;
@@ -397,15 +391,13 @@ namespace VNominalAccountInformation
 
         public override bool GridIsCellEditable(int col, int row)
         {
-            bool result = false;
-            return result;
+            return false;
         }
 
         public override bool SetSelected(int pos)
         {
             mPos = pos;
-            bool result = true;
-            return result;
+            return true;
         }
 
         public override void EndLocaleUpdate()
@@ -508,13 +500,12 @@ namespace VNominalAccountInformation
         /// </summary>
         private Boolean KeyAlreadyExists(System.Collections.Generic.KeyValuePair<string, double> pPair)
         {
-            bool result = pPair.Key == mChartKey;
-            return result;
+            return pPair.Key == mChartKey;
         }
 
         /// <summary>
-        /// Lets Dispose also catch process corrupted state exceptions; base.Dispose runs even if dz
-        /// throws.
+        /// Lets Dispose also catch process corrupted state exceptions; base.Dispose runs even if
+        /// ReleaseResources throws.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
         protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool pbDisposing)
@@ -523,7 +514,7 @@ namespace VNominalAccountInformation
             {
                 try
                 {
-                    dz();
+                    ReleaseResources();
                 }
                 finally
                 {
