@@ -45,15 +45,15 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
         try{
             mAccountingStateHelper = new VAccountingStateHelper();
             
-            ((Control)mFrame.NLAccountCodeNominalLedgerItemShortField).Enabled = false;
-            ((Control)mFrame.NLAccountShortNameNominalLedgerItemShortField).Enabled = false;
+            mFrame.NLAccountCodeNominalLedgerItemShortField.Enabled = false;
+            mFrame.NLAccountShortNameNominalLedgerItemShortField.Enabled = false;
             
             mBalanceCurrencyTypeStringList = new BalanceCurrencyTypeStringList();
-            ((ComboBox)mFrame.CurrencyTypeVComboBox).Items.AddRange(((TTntStringList)mBalanceCurrencyTypeStringList).Strings.ToArray());
+            mFrame.CurrencyTypeVComboBox.Items.AddRange(mBalanceCurrencyTypeStringList.Strings.ToArray());
             // Base currency is selected initially; other methods treat index 0 as base.
             mFrame.CurrencyTypeVComboBox.SelectedIndex = 0;
             
-            GetTranslator().Register((VStringList)mBalanceCurrencyTypeStringList, "BalanceCurrencyTypeStrings");
+            GetTranslator().Register(mBalanceCurrencyTypeStringList, "BalanceCurrencyTypeStrings");
             constructed = true;
         } finally {
             if (!constructed) {
@@ -91,8 +91,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     }
     
     public  override  TVTranslator GetTranslator(){
-        TVTranslator ret =  mFrame.DetailTranslator;
-        return ret;
+        return mFrame.DetailTranslator;
     }
     
     /// <summary>
@@ -102,7 +101,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     public  override  void FillData(){
         using(Guard guard = new VarCom10.Guard( mDocumentController)){
             mFrame.NLAccountCodeNominalLedgerItemShortField.SetNominalLedgerItemShort(mBo.GetNominalLedgerItemShort());
-            ((TVEditPanel)mFrame.NLAccountShortNameNominalLedgerItemShortField).Text = mBo.GetSettingOrItemShortName().ToString();
+            mFrame.NLAccountShortNameNominalLedgerItemShortField.Text = mBo.GetSettingOrItemShortName().ToString();
         }
     }
     
@@ -118,9 +117,6 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     /// </summary>
     public  override  void Initialize(){
         string excelInfo;
-        BaseWrapper.VException exception = null;
-        excelInfo = null;
-        exception = null;
         mFrame.SetState(this);
         
         // The grid and the account fields are cleared before the company check so a failure below
@@ -130,7 +126,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
         using(NominalLedgerItemShort nominalLedgerItemShort = new NominalLedgerItemShort()){
             mFrame.NLAccountCodeNominalLedgerItemShortField.SetNominalLedgerItemShort(nominalLedgerItemShort);
         }
-        ((TVEditPanel)mFrame.NLAccountShortNameNominalLedgerItemShortField).Text = "";
+        mFrame.NLAccountShortNameNominalLedgerItemShortField.Text = "";
         
         mFrame.PageControl2.ActivePage = mFrame.BalanceTabSheet;
         //try reinit the company stuff
@@ -141,18 +137,18 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
             FillData();
             
             if(mBo.GetNominalLedgerItemShort().IsGroup()){
-                ((TVPageControl)mFrame.VPageControlWithoutTabs1).ActivePageIndex = 1;
+                mFrame.VPageControlWithoutTabs1.ActivePageIndex = 1;
                 
-                ((Control)mFrame.FinancialYearComboBox).Enabled = false;
-                ((Control)mFrame.BudgetComboBox).Enabled = false;
+                mFrame.FinancialYearComboBox.Enabled = false;
+                mFrame.BudgetComboBox.Enabled = false;
                 // Group accounts have no period balances, so the method returns early and the grid
                 // export info and UpdateActions below are skipped for them.
                 return;
             } else {
-                ((TVPageControl)mFrame.VPageControlWithoutTabs1).ActivePageIndex = 0;
+                mFrame.VPageControlWithoutTabs1.ActivePageIndex = 0;
                 
-                ((Control)mFrame.FinancialYearComboBox).Enabled = true;
-                ((Control)mFrame.BudgetComboBox).Enabled = true;
+                mFrame.FinancialYearComboBox.Enabled = true;
+                mFrame.BudgetComboBox.Enabled = true;
                 
                 //if the entry was already there before means that we come from the print preview and don't want to come
                 //to the 1 year forward situation! So the flag "currentFinancialYearChanged" plays directly into hands of the controller here!
@@ -168,8 +164,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
                         // reads their selected indexes to pick the balance.
                         ReloadImpl();
                     } catch(VException e){
-                        exception = e;
-                        mDocumentController.ShowException(exception);
+                        mDocumentController.ShowException(e);
                     }
                 } else {
                     mNomAccInfoPeriodBalanceRowListState.Initialize();
@@ -181,19 +176,18 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
 
             //set grid excel information
             excelInfo = mAccountingStateHelper.GetCompanyShort().Code;
-            NominalLedgerItemShort tempVar_mLastBO_NominalLedgerItemShort = default(NominalLedgerItemShort);
-            mFrame.NLAccountCodeNominalLedgerItemShortField.GetNominalLedgerItemShort(ref tempVar_mLastBO_NominalLedgerItemShort);
-            using(tempVar_mLastBO_NominalLedgerItemShort){
+            NominalLedgerItemShort nominalLedgerItemShort = default(NominalLedgerItemShort);
+            mFrame.NLAccountCodeNominalLedgerItemShortField.GetNominalLedgerItemShort(ref nominalLedgerItemShort);
+            using(nominalLedgerItemShort){
                 // Export header is company code, six spaces, account code, two spaces, short name,
                 // e.g. "C1      4000  Sales".
-                excelInfo = excelInfo + "      " + tempVar_mLastBO_NominalLedgerItemShort.GetCode().ToString();
+                excelInfo = excelInfo + "      " + nominalLedgerItemShort.GetCode().ToString();
             }
-            excelInfo = excelInfo + "  " + ((TVEditPanel)mFrame.NLAccountShortNameNominalLedgerItemShortField).Text;
-            ((VGrid)mFrame.VNomAccInfoPeriodBalanceRowListFrame1.Grid).AdditionalExcelInfo = excelInfo;
+            excelInfo = excelInfo + "  " + mFrame.NLAccountShortNameNominalLedgerItemShortField.Text;
+            mFrame.VNomAccInfoPeriodBalanceRowListFrame1.Grid.AdditionalExcelInfo = excelInfo;
             
         } catch(VException ex){
-            exception = ex;
-            mDocumentController.ShowException(exception);
+            mDocumentController.ShowException(ex);
         }
         
         mDocumentController.UpdateActions();
@@ -208,14 +202,12 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     /// </summary>
     public static string STATE_ID = "NominalAccountInformationDetailState";
     public  override  string GetId(){
-        string ret =  STATE_ID;
-        return ret;
+        return STATE_ID;
     }
     
     public  override  void ReloadImpl(){
         NomAccInfoPeriodBalance nomAccInfoPeriodBalance = default(NomAccInfoPeriodBalance);
         FinancialYear VNLFinancialYear = default(FinancialYear);
-        BaseWrapper.VException exception = null;
         
         try{
             GetFinancialYear( ref VNLFinancialYear);
@@ -228,8 +220,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
                 }
             }
         } catch(VException ex){
-            exception = ex;
-            mDocumentController.ShowException(exception);
+            mDocumentController.ShowException(ex);
         }
     }
     
@@ -242,8 +233,8 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
         // translated strings would otherwise lose the selection.
         int selectedIndex = mFrame.CurrencyTypeVComboBox.SelectedIndex;
         
-        ((ComboBox)mFrame.CurrencyTypeVComboBox).Items.Clear();
-        ((ComboBox)mFrame.CurrencyTypeVComboBox).Items.AddRange(((TTntStringList)mBalanceCurrencyTypeStringList).Strings.ToArray());
+        mFrame.CurrencyTypeVComboBox.Items.Clear();
+        mFrame.CurrencyTypeVComboBox.Items.AddRange(mBalanceCurrencyTypeStringList.Strings.ToArray());
         mFrame.CurrencyTypeVComboBox.SelectedIndex=selectedIndex;
     }
     
@@ -265,8 +256,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     public  override  bool IsReloadable(){
-        bool ret =  true;
-        return ret;
+        return true;
     }
     
     public void CurrencyComboBoxChange(){
@@ -289,12 +279,12 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     
     public void CurrencyTypeChange(){
         if(!mDocumentController.IsInUpdate()){
-            ((ComboBox)mFrame.CurrencyComboBox).Items.Clear();
+            mFrame.CurrencyComboBox.Items.Clear();
             if(mFrame.CurrencyTypeVComboBox.SelectedIndex == 0){
-                ((ComboBox)mFrame.CurrencyComboBox).Items.AddRange(((TTntStringList)mBaseCurrencyStringList).Strings.ToArray());
+                mFrame.CurrencyComboBox.Items.AddRange(mBaseCurrencyStringList.Strings.ToArray());
                 mFrame.CurrencyComboBox.SelectedIndex = 0;
             } else {
-                ((ComboBox)mFrame.CurrencyComboBox).Items.AddRange(((TTntStringList)mForeignCurrencyStringList).Strings.ToArray());
+                mFrame.CurrencyComboBox.Items.AddRange(mForeignCurrencyStringList.Strings.ToArray());
                 mFrame.CurrencyComboBox.SelectedIndex = 0;
             }
             InitializeBudgetComboBox();
@@ -302,7 +292,6 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     }
     
     public void SetPreset(string fyOid, int cuIdx, string buOid){
-        BaseWrapper.VException e = null;
         try{
             // The year and currency change handlers are called directly so the budget list is
             // refiltered before the budget is selected by its id.
@@ -318,8 +307,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
             // the previous balances stay.
             Reload();
         } catch(VException ex){
-            e = ex;
-            mDocumentController.ShowException(e);
+            mDocumentController.ShowException(ex);
         }
     }
 
@@ -362,7 +350,6 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     /// </summary>
     private VCurrency GetCurrency()
     {
-        VCurrency ret;
         int i;
         VCurrency currency = new VCurrency();
         // Index 0 of the currency type combo is base currency, any other index is foreign; the
@@ -378,8 +365,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
             i = mFrame.CurrencyComboBox.SelectedIndex;
             currency = new VCurrency(mForeignCurrencyStringList.GetObject(ref i));
         }
-        ret = currency;
-        return ret;
+        return currency;
     }
 
     private void GetFinancialYear(ref FinancialYear VNLFinancialYear)
@@ -410,9 +396,8 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     [return: MarshalAs(UnmanagedType.U1)]
     private bool CheckCompany()
     {
-        CompanyShort companyShort = null;
         //don't use accountinghelper for refreshing company because it would jump to first company
-        companyShort = mDocumentController.GetCurrentCompany();
+        CompanyShort companyShort = mDocumentController.GetCurrentCompany();
         
         int idx;
         bool companyChanged = false;
@@ -457,8 +442,7 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
             // An existing controller year is only applied when flagged as changed, so a year the
             // user picked stays selected otherwise.
             if(mController.HasCurrentFinancialYearChanged()){
-                int financialyear_index = mFinancialYearStringList.GetIndex(mController.GetCurrentFinancialYear());
-                mFrame.FinancialYearComboBox.SelectedIndex = financialyear_index;
+                mFrame.FinancialYearComboBox.SelectedIndex = mFinancialYearStringList.GetIndex(mController.GetCurrentFinancialYear());
             }
         }
         
@@ -467,9 +451,8 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
     
     private void InitializeCurrencyComboBox(){
         FinancialYear financialYear = default(FinancialYear);
-        int num;
+        int i;
         List<NomAccInfoBalance> nomAccInfoBalances = null;
-        nomAccInfoBalances = null;
         
         using(Guard guard = new VarCom10.Guard( mDocumentController)){
             GetFinancialYear( ref financialYear);
@@ -486,40 +469,40 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
             // Balances are split by currency type; the foreign list is preferred when present, and
             // the currency type combo is only enabled when foreign balances exist.
             if(nomAccInfoBalances.Count > 0){
-                for(num = 0; num < nomAccInfoBalances.Count; num++){
-                    if(nomAccInfoBalances[num].GetBalanceCurrencyType() == BalanceCurrencyTypeEnum.BASE_CURRENCY){
+                for(i = 0; i < nomAccInfoBalances.Count; i++){
+                    if(nomAccInfoBalances[i].GetBalanceCurrencyType() == BalanceCurrencyTypeEnum.BASE_CURRENCY){
                         if(mBaseCurrencyStringList == null){
-                            mBaseCurrencyStringList = new CurrencyStringList(nomAccInfoBalances[num].GetCurrency());
+                            mBaseCurrencyStringList = new CurrencyStringList(nomAccInfoBalances[i].GetCurrency());
                         } else {
-                            mBaseCurrencyStringList.AddCurrency(nomAccInfoBalances[num].GetCurrency());
+                            mBaseCurrencyStringList.AddCurrency(nomAccInfoBalances[i].GetCurrency());
                         }
                     } else {
                         if(mForeignCurrencyStringList == null){
-                            mForeignCurrencyStringList = new CurrencyStringList(nomAccInfoBalances[num].GetCurrency());
+                            mForeignCurrencyStringList = new CurrencyStringList(nomAccInfoBalances[i].GetCurrency());
                         } else {
-                            mForeignCurrencyStringList.AddCurrency(nomAccInfoBalances[num].GetCurrency());
+                            mForeignCurrencyStringList.AddCurrency(nomAccInfoBalances[i].GetCurrency());
                         }
                     }
                 }
             
-                ((ComboBox)mFrame.CurrencyComboBox).Items.Clear();
-                ((Control)mFrame.CurrencyComboBox).Enabled = true;
+                mFrame.CurrencyComboBox.Items.Clear();
+                mFrame.CurrencyComboBox.Enabled = true;
                 if(mForeignCurrencyStringList != null){
                     mFrame.CurrencyTypeVComboBox.SelectedIndex = 1;
-                    ((ComboBox)mFrame.CurrencyComboBox).Items.AddRange(((TTntStringList)mForeignCurrencyStringList).Strings.ToArray());
+                    mFrame.CurrencyComboBox.Items.AddRange(mForeignCurrencyStringList.Strings.ToArray());
                     mFrame.CurrencyComboBox.SelectedIndex = 0;
-                    ((Control)mFrame.CurrencyTypeVComboBox).Enabled = true;
+                    mFrame.CurrencyTypeVComboBox.Enabled = true;
                 } else {
                     mFrame.CurrencyTypeVComboBox.SelectedIndex = 0;
-                    ((ComboBox)mFrame.CurrencyComboBox).Items.AddRange(((TTntStringList)mBaseCurrencyStringList).Strings.ToArray());
+                    mFrame.CurrencyComboBox.Items.AddRange(mBaseCurrencyStringList.Strings.ToArray());
                     mFrame.CurrencyComboBox.SelectedIndex = 0;
-                    ((Control)mFrame.CurrencyTypeVComboBox).Enabled = false;
+                    mFrame.CurrencyTypeVComboBox.Enabled = false;
                 }
             } else {
-                ((ComboBox)mFrame.CurrencyComboBox).Text = "";
-                ((Control)mFrame.CurrencyComboBox).Enabled = false;
+                mFrame.CurrencyComboBox.Text = "";
+                mFrame.CurrencyComboBox.Enabled = false;
                 mFrame.CurrencyTypeVComboBox.SelectedIndex = 0;
-                ((Control)mFrame.CurrencyTypeVComboBox).Enabled = false;
+                mFrame.CurrencyTypeVComboBox.Enabled = false;
             }
             
             // The balance list is released inside the guard after both currency lists have taken
@@ -551,12 +534,12 @@ public  class NominalAccountInformationDetailState : VDetailState<NominalLedgerI
         
         mFrame.BudgetComboBox.VItems = mAccountingBudgetShortStringList;
         
-        FinancialYear tempVar_mVNLFinancialYear = default(FinancialYear);
-        GetFinancialYear( ref tempVar_mVNLFinancialYear);
-        using(tempVar_mVNLFinancialYear){
+        FinancialYear financialYear = default(FinancialYear);
+        GetFinancialYear( ref financialYear);
+        using(financialYear){
             // After the budget list is filtered by currency and year, the active budget of that
             // year is preselected.
-            mFrame.BudgetComboBox.SelectedIndex = mAccountingBudgetShortStringList.GetIndexOfActiveBudgetForFinancialYear(tempVar_mVNLFinancialYear.GetObjectID());
+            mFrame.BudgetComboBox.SelectedIndex = mAccountingBudgetShortStringList.GetIndexOfActiveBudgetForFinancialYear(financialYear.GetObjectID());
         }
     }
 
