@@ -101,7 +101,7 @@ namespace VNominalAccountInformation
 		/// Frees everything this state owns: it detaches the frame, then disposes the lists, cached
 		/// items and string lists.
 		/// </summary>
-		private void ec()
+		private void ReleaseResources()
 		{
 			this.mFrame.SetState(null);
 			if (base.mBos is IDisposable)
@@ -154,13 +154,13 @@ namespace VNominalAccountInformation
 			{
 				this.mLossStringList.Dispose();
 			}
-			if (this.mBalanceAccountList is IDisposable)
+			if (this.mBalanceAccountList != null)
 			{
-				((IDisposable)this.mBalanceAccountList).Dispose();
+				this.mBalanceAccountList.Dispose();
 			}
-			if (this.mAccountTypeWithEmptyStringList is IDisposable)
+			if (this.mAccountTypeWithEmptyStringList != null)
 			{
-				((IDisposable)this.mAccountTypeWithEmptyStringList).Dispose();
+				this.mAccountTypeWithEmptyStringList.Dispose();
 			}
 			if (this.mAccountingRegulationTypeStringList != null)
 			{
@@ -395,10 +395,8 @@ namespace VNominalAccountInformation
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool IsStateEnabled(int id)
 		{
-			bool flag;
 			// Moving to the next state also needs a valid selected row.
-			flag = (!base.IsStateEnabled(id) ? false : (id != StateNavigation.NEXT_STATE ? true : this.IsValid(base.mPos)));
-			return flag;
+			return (!base.IsStateEnabled(id) ? false : (id != StateNavigation.NEXT_STATE ? true : this.IsValid(base.mPos)));
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -494,8 +492,7 @@ namespace VNominalAccountInformation
 
 		public VFixed GetBalance()
 		{
-			NominalLedgerItemShortWithBalance selected = null;
-			selected = this.GetSelected();
+			NominalLedgerItemShortWithBalance selected = this.GetSelected();
 			// A new VFixed replaces mBalance on each call; the previous one is disposed first.
 			this.mBalance?.Dispose();
 			this.mBalance = new VFixed(selected.GetBalance());
@@ -572,21 +569,21 @@ namespace VNominalAccountInformation
 		{
 			// Sorting and all filters are allowed only in the flat view, because sorting would
 			// break the parent-then-children order the group tree depends on.
-			bool flag = (this.mFrame.WithGroupsCheckBox.Checked ? false : true);
-			base.mGrid.Sortable = flag;
-			this.mFrame.OnlyWithBalancesVCheckBox.Enabled = flag;
+			bool flatView = (this.mFrame.WithGroupsCheckBox.Checked ? false : true);
+			base.mGrid.Sortable = flatView;
+			this.mFrame.OnlyWithBalancesVCheckBox.Enabled = flatView;
 			if (!this.mFrame.OnlyWithBalancesVCheckBox.Enabled)
 			{
 				this.mFrame.OnlyWithBalancesVCheckBox.Checked = false;
 			}
-			this.mFrame.AccountTypeComboBox.Enabled = flag;
-			this.mFrame.CodeVEdit.Enabled = flag;
-			this.mFrame.ExtendedSearchPanel1.Enabled = flag;
-			this.mFrame.BalanceAccountsVComboBox.Enabled = flag;
-			this.mFrame.AccountCategoryVComboBox.Enabled = flag;
-			this.mFrame.ShortNameVEdit.Enabled = flag;
-			this.mFrame.DescriptionVEdit.Enabled = flag;
-			this.mFrame.AnalysisFilterPanel1.SetEnabled(flag);
+			this.mFrame.AccountTypeComboBox.Enabled = flatView;
+			this.mFrame.CodeVEdit.Enabled = flatView;
+			this.mFrame.ExtendedSearchPanel1.Enabled = flatView;
+			this.mFrame.BalanceAccountsVComboBox.Enabled = flatView;
+			this.mFrame.AccountCategoryVComboBox.Enabled = flatView;
+			this.mFrame.ShortNameVEdit.Enabled = flatView;
+			this.mFrame.DescriptionVEdit.Enabled = flatView;
+			this.mFrame.AnalysisFilterPanel1.SetEnabled(flatView);
 			// The accounting-regulation filter stays disabled in both views.
 			this.mFrame.AccountingRegulationComboBox.Enabled = false;
 			base.mDocumentController.UpdateActions();
@@ -725,7 +722,7 @@ namespace VNominalAccountInformation
 
 		public void LoadSingleNLAccount(string objid)
 		{
-			((VDocumentController)this.mController).GetVDocument().BringToFront();
+			this.mController.GetVDocument().BringToFront();
 			base.mDocumentController.SetState(this);
 			this.mFrame.CodeVEdit.Text = NominalLedgerItemShort.GetNominalLedgerItemShort(objid).GetCode().ToString();
 			this.mFrame.ShowBalancesVCheckBox.Checked = true;
@@ -780,8 +777,7 @@ namespace VNominalAccountInformation
 		public void StoreSettings()
 		{
 			List<Setting> settings = new List<Setting>();
-			Setting setting = null;
-			setting = new Setting();
+			Setting setting = new Setting();
 			setting.SetSection("Init");
 			setting.SetIdent("ShowBalances");
 			// Flags are stored as "T" or "F" per user under section "Init"; GetSettings treats any
@@ -813,8 +809,7 @@ namespace VNominalAccountInformation
 
 		public void GetSettings()
 		{
-			List<Setting> settings = null;
-			settings = Setting.GetSettings(Priravio.Instance().GetUserID().ToString(), "NominalAccountInformationSettings");
+			List<Setting> settings = Setting.GetSettings(Priravio.Instance().GetUserID().ToString(), "NominalAccountInformationSettings");
 			for (int i = 0; i < settings.Count; i++)
 			{
 				if (settings[i].GetSection() == "Init" && settings[i].GetIdent() == "ShowBalances")
@@ -912,7 +907,6 @@ namespace VNominalAccountInformation
 			int groupDepth;
 			int count;
 			int i;
-			int insertPos;
 			NominalLedgerItemShortWithBalance item = null;
 			NominalLedgerItemShortWithBalance nextItem = null;
 			base.mGrid.BeginUpdate();
@@ -940,8 +934,7 @@ namespace VNominalAccountInformation
 				{
 					break;
 				}
-				insertPos = pos;
-				this.InsertBO(insertPos, item);
+				this.InsertBO(pos, item);
 				pos++;
 				// A closed subgroup is inserted but its own children are not; the inner loop skips
 				// the items deeper than the closed one, then steps back one place so the outer
@@ -997,13 +990,13 @@ namespace VNominalAccountInformation
 			base.mGrid.SelectRow(groupPos);
 		}
 
-		private void InsertBO(int pos, NominalLedgerItemShortWithBalance mData)
+		private void InsertBO(int pos, NominalLedgerItemShortWithBalance data)
 		{
 			if (this.IsValid())
 			{
-				base.mBos.Insert(pos, mData);
+				base.mBos.Insert(pos, data);
 				base.mGrid.InsertRow(pos);
-				this.SetIcon(mData, pos, 0, -1);
+				this.SetIcon(data, pos, 0, -1);
 				this.FillData(pos);
 			}
 		}
@@ -1141,7 +1134,7 @@ namespace VNominalAccountInformation
 			{
 				try
 				{
-					this.ec();
+					this.ReleaseResources();
 				}
 				finally
 				{
