@@ -399,9 +399,9 @@ namespace VNominalAccountInformation
 		}
 		
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose(bool A_0)
+		protected override void Dispose(bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				try
 				{
@@ -412,12 +412,12 @@ namespace VNominalAccountInformation
 				}
 				finally
 				{
-					base.Dispose(A_0);
+					base.Dispose(disposing);
 				}
 			}
 			else
 			{
-				base.Dispose(A_0);
+				base.Dispose(disposing);
 			}
 		}
 	}

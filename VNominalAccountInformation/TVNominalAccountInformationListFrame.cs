@@ -43,7 +43,7 @@ namespace VNominalAccountInformation
 
 		#region Events from forms
 
-		private void SlaveToNLInformationObjectDetailsReceiveMessage(int param0, object param1)
+		private void SlaveToNLInformationObjectDetailsReceiveMessage(int id, object parameter)
 		{
 			string wCode = null; // Nominal Account code
             string wModuleType = null;
@@ -51,14 +51,14 @@ namespace VNominalAccountInformation
 			{
 				// 101 carries an account code to load one account; 102 carries a module type to
 				// switch to detail. Other ids are ignored, as is every message before SetState.
-				switch(param0)
+				switch(id)
 				{
-					case 101: // OnReceiveMessage(id == 101)
-						wCode = param1.ToString();
+					case 101:
+						wCode = parameter.ToString();
 						mState.LoadSingleNLAccount(wCode);
 						break;
-					case 102: // OnReceiveMessage(id == 102)
-						wModuleType = param1.ToString();
+					case 102:
+						wModuleType = parameter.ToString();
 						mState.SwitchToDetail(wModuleType);
 						break;
 				}
