@@ -336,9 +336,7 @@ using VInvoiceAllocation;
 			ChequeDepositEntryDetailPanel1.SetState(mChequeDepositEntryDetailState);
 			PersonalAccountAdjustmentTransactionDetailPanel1.SetState(mPersonalAccountAdjustmentTransactionDetailState);
 			ChequeDepositDetailPanel1.SetChequeDepositEntryListState(mChequeDepositDetailState.GetChequeDepositEntryListState());
-			// The cast depends on the medium list state object also being an
-			// NLAccountOpenItemCallbackListState.
-			NLAccountOpenItemCallbackListPanel1.SetState((NLAccountOpenItemCallbackListState)mOpenItemCallbackListState);
+			NLAccountOpenItemCallbackListPanel1.SetState(mOpenItemCallbackListState);
 			NLAccountOpenItemDetailPanel1.SetState(mOpenItemDetailState);
 			VNominalAccountInformationDetailFrame1.NominalLedgerAccountDetailPanel1.SetState(mNominalLedgerAccountDetailState);
 
@@ -1454,24 +1452,24 @@ using VInvoiceAllocation;
 			// actions are looked up there by name and bound to this form's buttons.
 			MdiParent = Application.OpenForms[0];
 			Icon = Application.OpenForms[0].Icon;
-			TTntActionList mainActionList = null;
-			TTntAction saveAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
-			if (saveAction != null) {
-				mainActionList = (TTntActionList)saveAction.ActionList;
+			TTntActionList actionListHost = null;
+			TTntAction PrimotaFormAction = NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction");
+			if (PrimotaFormAction != null) {
+				actionListHost = (TTntActionList)PrimotaFormAction.ActionList;
 			}
-			// mainActionList stays null when the main window has no SaveAction, and the calls
+			// actionListHost stays null when the main window has no SaveAction, and the calls
 			// that follow depend on that lookup succeeding.
-			mainActionList.SetAction(SaveButton, NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
-			mainActionList.SetAction(BackToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
-			mainActionList.SetAction(DetailToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
-			mainActionList.SetAction(NewButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
-			mainActionList.SetAction(DeleteButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
-			mainActionList.SetAction(PrintButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
-			mainActionList.SetAction(FirstToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
-			mainActionList.SetAction(UpToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
-			mainActionList.SetAction(DownToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
-			mainActionList.SetAction(LastToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
-			mainActionList.SetAction(ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
+			actionListHost.SetAction(SaveButton, NetHelpers.FindActionByName(Application.OpenForms[0], "SaveAction"));
+			actionListHost.SetAction(BackToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "BackAction"));
+			actionListHost.SetAction(DetailToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DetailAction"));
+			actionListHost.SetAction(NewButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NewAction"));
+			actionListHost.SetAction(DeleteButton, NetHelpers.FindActionByName(Application.OpenForms[0], "DeleteAction"));
+			actionListHost.SetAction(PrintButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PrintAction"));
+			actionListHost.SetAction(FirstToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "FirstAction"));
+			actionListHost.SetAction(UpToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "PreviousAction"));
+			actionListHost.SetAction(DownToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "NextAction"));
+			actionListHost.SetAction(LastToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "LastAction"));
+			actionListHost.SetAction(ReloadToolButton, NetHelpers.FindActionByName(Application.OpenForms[0], "ReloadAction"));
 		}
 
 		private void StopActionExecute(object Sender, System.EventArgs e) {
