@@ -45,21 +45,22 @@ namespace VNominalAccountInformation
 
 		private void SlaveToNLInformationObjectDetailsReceiveMessage(int id, object parameter)
 		{
-			string wCode = null; // Nominal Account code
-            string wModuleType = null;
+			string wOid = null; // Nominal Account object id
+            string wOids = null;
             if (mState != null)
 			{
-				// 101 carries an account code to load one account; 102 carries a module type to
-				// switch to detail. Other ids are ignored, as is every message before SetState.
+				// 101 carries an account's object id to load that account; 102 carries the ids of an
+				// account and its presets to switch to detail. Other ids are ignored, as is every
+				// message before SetState.
 				switch(id)
 				{
 					case 101:
-						wCode = parameter.ToString();
-						mState.LoadSingleNLAccount(wCode);
+						wOid = parameter.ToString();
+						mState.LoadSingleNLAccount(wOid);
 						break;
 					case 102:
-						wModuleType = parameter.ToString();
-						mState.SwitchToDetail(wModuleType);
+						wOids = parameter.ToString();
+						mState.SwitchToDetail(wOids);
 						break;
 				}
 			}
