@@ -49,7 +49,7 @@ namespace VNominalAccountInformation
             this.ExpandAllAction1 = new System.Windows.Forms.ToolStripMenuItem();
             this.CollapseAllAction1 = new System.Windows.Forms.ToolStripMenuItem();
             this.sharedImageList11 = new VarCom10.SharedImageList1(this.components);
-            this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, ((VarCom10.SharedImageList1)this.sharedImageList11.GetSharedImageLists()).BaseImageListSmall);
+            this.BaseImageListSmall = this.sharedImageList11.NewImageList(this.components, this.sharedImageList11.GetSharedImageLists().BaseImageListSmall);
             this.PageControl1 = new VarCom10.TVPageControl();
             this.CashTransferBaseTabSheet = new System.Windows.Forms.TabPage();
             this.FinancialYearLabel = new VarCom10.TVLabel();
